@@ -1,0 +1,12 @@
+namespace IXVIVAN.Common.Document
+{
+	/// <summary>
+	/// AttachmentManager Interface
+	/// </summary>
+	public interface IAttachmentManager
+	{
+		string AttachmentFolder { get;}
+		void AddAttachment(string filename);
+		void RemoveAttachem(string filename);
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+using IXVIVAN.Common.Action;
+
+namespace IXVIVAN.MindWiki.Action
+{
+	public class CloseDocumentAction : IClientAction
+	{
+		public CloseDocumentAction()
+		{
+		}
+	}
+}

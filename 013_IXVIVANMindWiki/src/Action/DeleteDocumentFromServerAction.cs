@@ -1,0 +1,31 @@
+using System;
+
+using IXVIVAN.Document;
+
+using System.Windows.Forms;
+using IXVIVAN.Common;
+using IXVIVAN.TempPath;
+using IXVIVAN.Common.Request;
+using IXVIVAN.Menu;
+using IXVIVAN.Document.Resources;
+using IXVIVAN.Language;
+using IXVIVAN.MindMap;
+using SIClient;
+
+namespace IXVIVAN.MindWiki.Action
+{
+    /// <summary>
+    /// 폭스에 있는 문서 삭제 Action
+    /// </summary>
+    public class DeleteDocumentFromServerAction : DocumentFromServerAction
+    {
+        /// <summary>
+        /// Passes the space and page straight to the base action; this class adds no fields or
+        /// setup of its own.
+        /// </summary>
+        public DeleteDocumentFromServerAction(SpaceInfo space, PageInfo page)
+            : base(space, page)
+        {
+        }
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+using IXVIVAN.Common.Action;
+
+namespace IXVIVAN.MindWiki.Action
+{
+	public class EditTagsAction : IEditorAction
+	{
+		public EditTagsAction() {}
+	}
+}

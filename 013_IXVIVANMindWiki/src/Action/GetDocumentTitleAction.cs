@@ -1,0 +1,10 @@
+using System;
+using IXVIVAN.Common.Action;
+
+namespace IXVIVAN.MindWiki.Action
+{
+	public class GetDocumentTitleAction : GetPropertyAction<String>, IEditorAction
+	{
+		public GetDocumentTitleAction() {}
+	}
+}

@@ -1,0 +1,6 @@
+namespace IXVIVAN.MindWiki.Action
+{
+	public class OpenDocumentAction : IClientAction
+	{
+	}
+}

@@ -1,0 +1,4 @@
+namespace IXVIVAN.MindWiki.Editor
+{
+	public enum EditorActionResult { Success, Fail, Canceled };
+}

@@ -1,0 +1,7 @@
+namespace IXVIVAN.MindWiki.Editor
+{
+	public interface IEditorFactory
+	{
+		IEditor CreateEditor();
+	}
+}

@@ -1,0 +1,8 @@
+namespace IXVIVAN.MindWiki
+{
+	public interface IPrintable
+	{
+		void PrintPreview();
+		void Print();
+	}
+}

@@ -12,7 +12,19 @@ namespace IXVIVAN.Common.Document
 		MindMap,			// (MindManager)XMind 
 		Html,				// 문서 (HTML 포맷)
 		Text,				// 단순 텍스트 (UTF-8 BOM Format)
-		Image				// 이미지(*.jpg. *bmp, *.png ...
+		Image,				// 이미지(*.jpg. *bmp, *.png ...
+		Drawing,			// drawing (*.png), also called Diagram/ctDrawing
+		Illustration,		// like MindMap, uploaded with a <id>.jpg snapshot (no editor creates it yet)
+
+		// Other names callers use for the same types; the names above are the ones written to
+		// Document.xml (DocumentFile.GetName).
+		HtmlText = Html,
+		HtmlDocument = Html,
+		HTML = Html,
+		ctHtml = Html,
+		ctMindMap = MindMap,
+		Diagram = Drawing,
+		ctDrawing = Drawing
 	}
 
 	/// <summary>

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Xml;
 using IXVIVAN.Common.Xml;
 using System.IO;
+using System.Reflection;
 
 namespace IXVIVAN.Common.Document
 {
@@ -166,7 +167,7 @@ namespace IXVIVAN.Common.Document
 				XmlElement element = xd.AppendChild(contents, "Content");
 
 				xd.AppendAttribute(element, "Id", content.Id);
-				xd.AppendAttribute(element, "Type", content.Type.ToString());
+				xd.AppendAttribute(element, "Type", GetName(content.Type));
 				xd.AppendAttribute(element, "FileName", content.FileName);
 			}
 
@@ -190,7 +191,7 @@ namespace IXVIVAN.Common.Document
 				XmlElement element = xd.AppendChild(views, "View");
 
 				xd.AppendAttribute(element, "ContentId", view.ContentId);
-				xd.AppendAttribute(element, "Type", view.Type.ToString());
+				xd.AppendAttribute(element, "Type", GetName(view.Type));
 			}
 
 			// thumbnail
@@ -201,6 +202,22 @@ namespace IXVIVAN.Common.Document
 			xd.Document.Save(docPath + "\\" + FILENAME);
 
 			return true;
+		}
+
+		/// <summary>
+		/// ContentType and ViewType give several names to one value and ToString() may return any
+		/// of them; the file gets the first declared name.
+		/// </summary>
+		private static string GetName(Enum value)
+		{
+			foreach (FieldInfo field in value.GetType().GetFields(BindingFlags.Public | BindingFlags.Static))
+			{
+				if (field.GetValue(null).Equals(value))
+				{
+					return field.Name;
+				}
+			}
+			return value.ToString();
 		}
 	}
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using IXVIVAN.Logging;
-using IXVIVAN.Common;
 
 namespace IXVIVAN.Common.Document
 {
@@ -24,9 +23,7 @@ namespace IXVIVAN.Common.Document
 
 			if (z.Unzip(mwxFile, docPath))
 			{
-				DocumentFile.Load(docPath, document);
-
-				return true;
+				return DocumentFile.Load(docPath, document);
 			}
 
 			return false;

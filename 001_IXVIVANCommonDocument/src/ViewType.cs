@@ -8,6 +8,11 @@ namespace IXVIVAN.Common.Document
 		Undefined = 0,				// 정의되지 않은 화면(사용자화면)
 		Image,						// 이미지
 		Html,						// Html
-		Text						// 텍스트
+		Text,						// 텍스트
+		Wiki,						// 위키 마크업
+
+		// Other names callers use for the default view; Undefined is written to Document.xml.
+		None = Undefined,
+		TabPage = Undefined
 	}
 }

@@ -3,6 +3,7 @@ using System.Text;
 using System.IO;
 using HtmlAgilityPack;
 using System.Windows.Forms;
+using HtmlDocument = HtmlAgilityPack.HtmlDocument;
 
 namespace IXVIVAN.Html
 {

@@ -1,4 +1,3 @@
-using IXVIVAN.Common.Action;
 
 namespace IXVIVAN.Html
 {

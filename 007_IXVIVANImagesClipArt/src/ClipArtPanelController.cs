@@ -195,8 +195,8 @@ namespace IXVIVAN.Images.ClipArt
                 GetPicturesFromOffline(startNum);
             }
 
-            m_panel.PrevButtonEnabled = (startNum > 0);
-            m_panel.NextButtonEnabled = (m_pictures.Count - startNum) > MaxPicturesCount;
+            m_panel.PrevButtonEnabled = (m_startNum > 0);
+            m_panel.NextButtonEnabled = (m_pictures.Count - m_startNum) > MaxPicturesCount;
         }
 
         public void GetPicturesFromOnline(int startNum)

@@ -5,7 +5,6 @@ using IXVIVAN.Logging;
 using IXVIVAN.Images.ClipArt.Google;
 using IXVIVAN.Common.Resource;
 using System.Net;
-using IXVIVAN.Common;
 using System.IO;
 using IXVIVAN.Images.ClipArt;
 using IXVIVAN.Common.Worker;
@@ -149,7 +148,7 @@ namespace IXVIVAN.Images.Symbol
             WebClient wc = new WebClient();
             foreach (PictureInfo pi in m_pics)
             {
-                string url = pi.Tag;
+                string url = pi.Tag as string;
                 // Strips ".png.jpg" before ".png"; in the other order, "x.png.jpg" would become
                 // "x.jpg".
                 pi.Id = pi.Id.Replace(".png.jpg", "");

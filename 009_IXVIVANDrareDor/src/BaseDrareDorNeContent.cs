@@ -1,7 +1,3 @@
-using IXVIVAN.MindWiki.Resource;
-using IXVIVAN.MindWiki.Resource.NETransaction;
-using IXVIVAN.MindWiki.Resource.History;
-
 namespace IXVIVAN.DrareDor
 {
 	/// <summary>

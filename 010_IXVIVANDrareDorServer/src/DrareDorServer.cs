@@ -6,9 +6,7 @@ using IXVIVAN.MindWiki;
 using IXVIVAN.MindWiki.Server;
 using IXVIVAN.MindWiki.Event;
 
-using IXVIVAN.Common;
 using IXVIVAN.Common.Action;
-using IXVIVAN.Common.Report;
 using IXVIVAN.Common.Worker;
 
 using IXVIVAN.DrareDor;
@@ -96,8 +94,8 @@ namespace IXVIVAN.DrareDor.Server
             {
                 // The download URL is written back onto each attachment before its worker is
                 // queued, so the caller's objects keep the URL after the call. The filename is
-                // placed into the query as it stands.
-                ai.Url = String.Format("{0}/rpc/attachments/download.action?pageId={1}&filename={2}", connection.Server.Url, page.Id, ai.Filename);
+                // escaped for the query.
+                ai.Url = String.Format("{0}/rpc/attachments/download.action?pageId={1}&filename={2}", connection.Server.Url, page.Id, Uri.EscapeDataString(ai.Filename));
                 wm.AddWorker(new HttpDownloadAttachmentWorker(Model.ResourceProvider, ai, downFolder));
             }
             

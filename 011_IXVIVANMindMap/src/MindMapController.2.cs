@@ -26,7 +26,6 @@ using IXVIVAN.Common.Document;
 using IXVIVAN.Common.Resource;
 using IXVIVAN.Images.Symbol.Action;
 using IXVIVAN.Common.Action;
-using IXVIVAN.Common.Event;
 using IXVIVAN.Common.WinForms;
 using IXVIVAN.MindMap.Event;
 
@@ -689,9 +688,10 @@ namespace IXVIVAN.MindMap
             Font caLink = new Font(node.Font.FontFamily, newFontSize);
             textBox.Font = caLink;
 
+            textBox.Location = new Point(rect.X + 1, rect.Y + 1);
+
             TextBoxToFit();
 
-            textBox.Location = new Point(rect.X + 1, rect.Y + 1);
             textBox.Visible = true;
             switch (esw)
             {
@@ -1145,7 +1145,7 @@ namespace IXVIVAN.MindMap
 
             if (node.ImageType == NodeImageType.HyperLink)
             {
-                string outputFileName = MindMapControl.TempFolder + @"\" + node.ImageFileName;
+                string outputFileName = MakeFullImageFileName(node);
                 if (!File.Exists(outputFileName))
                 {
                     WebClient client = new WebClient();
@@ -1295,7 +1295,7 @@ namespace IXVIVAN.MindMap
             {
                 node.IconNode = new MindMapIconNode();
                 node.IconNode.ParentNode = node;
-                node.IconNode.Visible = false;
+                node.IconNode.Visible = node.Visible;
                 node.IconNode.Bounds = new RectangleF(node.Bounds.Left, node.Bounds.Top + (node.Bounds.Height / 2) - 2.5f, 0.01f, 5f);
                 Model.Nodes.Add(node.IconNode);
                 node.IconNode.AttachTo(node, AttachToNode.MiddleLeft);
@@ -1342,7 +1342,7 @@ namespace IXVIVAN.MindMap
         {
             if (node.IconNode != null)
             {
-                RectangleF c = View.ClientToDoc(new Rectangle(0, 0, iconImage.Width, iconImage.Height));
+                RectangleF c = new RectangleF(0, 0, (iconImage.Width / 4), (iconImage.Height / 4));
                 node.IconNode.Resize(node.IconNode.Bounds.Width - c.Width, node.IconNode.Bounds.Height);
                 node.IconNode.Move(node.IconNode.Bounds.X + c.Width, node.IconNode.Bounds.Y);
 
@@ -1385,7 +1385,7 @@ namespace IXVIVAN.MindMap
                 if (node.IsLeft)
                 {
                     node.ExpandableNode.Bounds = new RectangleF(node.Bounds.Left - 0f - 5, node.Bounds.Top + node.Bounds.Height - 2.5f, 5f, 5f);
-                    node.ExpandableNode.AttachTo(node, AttachToNode.TopRight);
+                    node.ExpandableNode.AttachTo(node, AttachToNode.MiddleLeft);
                 }
                 else
                 {
@@ -1898,8 +1898,26 @@ namespace IXVIVAN.MindMap
             Model.Selection.AddItem(parent);
             count = Model.Selection.Nodes.Count;
 
+            // The copies carry no markers; their symbols come back through TempIconKeys.
+            foreach (DiagramNode node in Model.Selection.Nodes)
+            {
+                if (node is MindMapNode && (node as MindMapNode).IconNode != null)
+                {
+                    (node as MindMapNode).TempIconKeys.AddRange((node as MindMapNode).IconNode.IconKeys);
+                }
+            }
+
             View.Invalidate();
             View.CopyToClipboard(false, false);
+
+            foreach (DiagramNode node in Model.Selection.Nodes)
+            {
+                if (node is MindMapNode)
+                {
+                    (node as MindMapNode).TempIconKeys.Clear();
+                }
+            }
+
             Model.Selection.Change(parent);
             return count;
         }
@@ -1977,6 +1995,7 @@ namespace IXVIVAN.MindMap
                 {
                     AddIcon(node, key, SymbolManager.GetSymbol(key));
                 }
+                node.TempIconKeys.Clear();
             }
 
             if (node.HyperLink != null && node.HyperLink.Length > 0)
@@ -2414,10 +2433,12 @@ namespace IXVIVAN.MindMap
                         {
                             AddChildNodeWithEdit();
                         }
+                        return ActionResult.Success;
                     }
                     else if(action is AddSiblingNodeMindMapAction)
                     {
                         AddSiblingNodeWithEdit(false);
+                        return ActionResult.Success;
                     }
                 }
                 else if (action is GetZoomFactorMindMapAction)
@@ -2427,7 +2448,7 @@ namespace IXVIVAN.MindMap
                 }
                 else if (action is SetZoomFactorMindMapAction)
                 {
-                    View.ZoomFactor = (action as SetZoomFactorMindMapAction).Property;
+                    View.ZoomFactor = CheckZoomRange((action as SetZoomFactorMindMapAction).Property);
                     return ActionResult.Success;
                 }
                 else if(action is GetZoomSliderMindMapAction)

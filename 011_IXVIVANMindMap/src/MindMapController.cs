@@ -7,22 +7,12 @@ using System.Xml;
 
 using MindFusion.Diagramming;
 
-using IXVIVAN.Common;
-using IXVIVAN.Logging;
-using IXVIVAN.Common.Command;
-using IXVIVAN.Common.Enum;
-using IXVIVAN.Common.Event;
-using IXVIVAN.Common.Log;
-using IXVIVAN.Common.Interface;
-using IXVIVAN.Common.UI;
 using IXVIVAN.Images.Symbol;
-using IXVIVAN.Common.UI.WinForms;
 
 using IXVIVAN.MindMap;
 using IXVIVAN.MindMap.Event;
 using IXVIVAN.MindMap.Visitor;
 using IXVIVAN.MindMap.Action;
-using IXVIVAN.MindMap.Command;
 
 namespace IXVIVAN.MindMap
 {
@@ -341,7 +331,7 @@ namespace IXVIVAN.MindMap.Visitor
             else if (node.IsLeft)
             {
                 // A collapsed node reports 0 even when it has children.
-                if (node.HasChildren() && node.Expanded)
+                if (node.HasChildren() && node.IsExpanded)
                 {
                     LCNH = MindMapper.GetFloatSafely(m_LCNHs, m_depth) + (node.GetChildrenCount() - 1) * 2.0f;
                     node.LCNH = LCNH;
@@ -366,7 +356,7 @@ namespace IXVIVAN.MindMap.Visitor
             }
             else
             {
-                if (node.HasChildren() && node.Expanded)
+                if (node.HasChildren() && node.IsExpanded)
                 {
                     RCNH = MindMapper.GetFloatSafely(m_RCNHs, m_depth) + (node.GetChildrenCount() - 1) * 2.0f;
                     node.RCNH = RCNH;
@@ -522,13 +512,13 @@ namespace IXVIVAN.MindMap.Visitor
 			}
 
 			node.Text = freemindElement.Text;
+			// sized before the URL marker is attached, so the marker stays where it was put
+			m_controller.AdjustNodeBounds(node);
 
 			if (freemindElement.Link != null)
 			{
 				m_controller.AttachUrl(node, freemindElement.Link);
 			}
-
-			m_controller.AdjustNodeBounds(node);
 
 			m_parents.Push(node);
 			m_parentElements.Push(freemindElement);

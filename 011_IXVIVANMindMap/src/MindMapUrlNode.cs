@@ -6,7 +6,6 @@ using MindFusion.Drawing;
 using MindFusion.Diagramming;
 
 using IXVIVAN.Images;
-using IXVIVAN.Common.UI;
 
 namespace IXVIVAN.MindMap
 {

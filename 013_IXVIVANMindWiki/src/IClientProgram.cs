@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using SingleInstancing;
 
-using IXVIVAN.Logging;
 using IXVIVAN.Common.Resource;
 
 namespace IXVIVAN.MindWiki

@@ -4,9 +4,9 @@ namespace IXVIVAN.MindWiki
 	{
 		None,
 		All,
-		My,
+		My, Personal = My, PersonalSpace = My,
 		Shared,
-		Favorites,
+		Favorites, Favorite = Favorites,
 		RecentUpdated,
 		Uknown
 	}

@@ -80,13 +80,13 @@ namespace IXVIVAN.MindWiki.Client {
         }
 
         private void OnLastLoginConnectionChanged(object sender, EventArgs e) {
-            ConfigManager.SaveClientConfig();
             // The client config is saved on every change, but the last login is stored only when
             // it is not null, so logging out keeps the previously stored connection.
             if (Singleton<ServerManager>.Instance.Server.Model.LastLoginConnection != null) {
                 ConfigManager.SetLastLoginConnection(Singleton<ServerManager>.Instance.Server.Model.LastLoginConnection);
                 m_client.AdPanel.HandleAction(ClientLauncher.GetLicenseAction("11.01"));
             }
+            ConfigManager.SaveClientConfig();
         }
 
         void OnAutoLoginTimerTick(object sender, EventArgs e) {
@@ -266,7 +266,7 @@ namespace IXVIVAN.MindWiki.Client {
 
             // Set properties
             newEditor.Model.FileName = Path.GetFileName(fileName);
-            newEditor.Model.LocalFolder = Path.GetDirectoryName(fileName);
+            newEditor.Model.LocalFolder = Path.GetDirectoryName(Path.GetFullPath(fileName));
 
             // Load document
             return newEditor.Controller.LoadDocument() == EditorActionResult.ResultDone;
@@ -374,7 +374,7 @@ namespace IXVIVAN.MindWiki.Client {
 
             // Add report senders
             Singleton<IXVIVAN.Common.Report.Reporter>.Instance.ResourceProvider = mModel.ResourceProvider;
-            Singleton<IXVIVAN.Common.Report.Reporter>.Instance.AddSender(new Common.Report.ReportMessageFileSender());
+            Singleton<IXVIVAN.Common.Report.Reporter>.Instance.AddSender(new Common.Report.ReportMessageFileSender(m_client.DataFolder));
             Singleton<IXVIVAN.Common.Report.Reporter>.Instance.AddSender(new Server.ReportMessageDrareDorServerSender());
 
             // Start launch timer
@@ -527,8 +527,6 @@ namespace IXVIVAN.MindWiki.Client {
                     Singleton<Common.Report.Reporter>.Instance.Send(((SendIssueReportAction)action).Message);
                     return ActionResult.ResultDone;
                 }
-                // The about dialog has no return, so it falls through the remaining checks and
-                // ends as ResultSkipped.
                 if (action is ShowAboutDialogAction) {
                     using (IAboutDialog dialog = ((IGenericClassFactory<IAboutDialog>)m_client).CreateClass()) {
                         dialog.ProductName = ClientLauncher.AppName;
@@ -536,6 +534,7 @@ namespace IXVIVAN.MindWiki.Client {
                         dialog.HomePageUrl = MindWikiClientConstants.UrlHome;
                         dialog.ShowDialog();
                     }
+                    return ActionResult.ResultDone;
                 }
                 if (action is IsOnlineDocumentsOpenedAction) {
                     bool isOpened = false;

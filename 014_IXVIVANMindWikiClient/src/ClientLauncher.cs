@@ -8,7 +8,6 @@ using IXVIVAN.Common.Ad;
 using IXVIVAN.Common.AutoUpdate;
 using IXVIVAN.Common.Resource;
 using IXVIVAN.Common.Splash;
-using IXVIVAN.Common.WinForms;
 using SingleInstancing;
 using IXVIVAN.Logging;
 
@@ -47,6 +46,16 @@ namespace IXVIVAN.MindWiki.Client
 
 			IResourceProvider resourceProvider = new MindWikiResourceProvider();
 
+			// The main form below already uses the data folder, the loggers and the resources.
+			// create data directories
+			CheckAppDataDirectories();
+
+			// initialize loggers
+			program.InitLoggers(resourceProvider);
+
+			// initialize resources
+			Singleton<ResourceManager>.Instance.Init(resourceProvider, StaticLogManager.GetLogManager());
+
 			mArguments = args;
 			// Stored before the tracker is built because the tracker asks
 			// GetSingleInstanceEnforcer for this form.
@@ -66,12 +75,6 @@ namespace IXVIVAN.MindWiki.Client
 				// over their first argument and exit.
 				if (tracker.IsFirstInstance)
 				{
-					// create data directories
-					CheckAppDataDirectories();
-
-					// initialize loggers
-					program.InitLoggers(resourceProvider);
-
 					// AppVersion below depends on AppInfo.FileVersion, so the metadata must load
 					// first.
 					AppInfo.LoadFromXml(StaticLogManager.GetLogManager(), MindWikiClientConstants.AppMetaFileName);
@@ -79,9 +82,6 @@ namespace IXVIVAN.MindWiki.Client
 					AppName = resourceProvider.GetString("APP_NAME");
 					AppVersion = IXVIVAN.Common.WinForms.VersionInfo.GetVersionFrom(resourceProvider, AppInfo.FileVersion.ToString());
 					AppNameAndVersion = AppName + " " + AppVersion;
-
-					// initialize resources
-					Singleton<ResourceManager>.Instance.Init(resourceProvider, StaticLogManager.GetLogManager());
 
 					// call self updater...
 					if (AutoUpdaterV2.UpdateFromXml(resourceProvider, StaticLogManager.GetLogManager(), MindWikiClientConstants.AppMetaFileName, MindWikiClientConstants.AppTempPath) != UpdateResult.SelfUpdate)
@@ -108,7 +108,7 @@ namespace IXVIVAN.MindWiki.Client
 					// ends.
 					if (args.Length > 0)
 					{
-						tracker.SendMessageToFirstInstance(args[0]);
+						tracker.SendMessageToFirstInstance(Path.GetFullPath(args[0]));
 					}
 				}
 			}

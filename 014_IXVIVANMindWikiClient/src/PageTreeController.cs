@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using IXVIVAN.MindWiki.Control;
 using IXVIVAN.MindWiki.Event;
 using IXVIVAN.MindWiki.Forms;
-using IXVIVAN.Common;
 using IXVIVAN.Common.Action;
-using IXVIVAN.Common.Resource;
 using System.Drawing;
 using IXVIVAN.MindWiki.Server;
 using IXVIVAN.Common.WinForms;
@@ -183,12 +181,12 @@ namespace IXVIVAN.MindWiki.Client {
                 ServerManager.Instance.Server.Model.ShowDialog = false;
                 if (ServerManager.Instance.Server.GetPage(pageInfo) == false) {
                     m_model.Logger.Fatal(m_model.ResourceProvider.GetString("MSG_CANNOT_LOAD_DOCUMENT_SPACE"));
-                    // On this return EndUpdate is never reached.
+                    m_view.EndUpdate();
                     return;
                 }
                 object searchData = m_view.AddChildTreeNode(null, pageInfo);
                 // On a "Base" server a dummy child is always added, so every node can be expanded.
-                if (pageInfo.HasChildren || ServerManager.Instance.Server.Model.LastLoginConnection.Server.Type == "Base") {
+                if (pageInfo.HasChildren || ServerManager.Instance.Server.Model.LastLoginConnection?.Server.Type == "Base") {
                     // The dummy child shows the expand marker; real children load in
                     // OnAfterExpand.
                     m_view.AddDummyChildTreeNode(searchData);
@@ -220,7 +218,7 @@ namespace IXVIVAN.MindWiki.Client {
                 return;
             }
             m_view.RemoveChildrenTreeNode(node);
-            if (m_view.GetPageInfoFromTreeNode(node).HasChildren || ServerManager.Instance.Server.Model.LastLoginConnection.Server.Type == "Base") {
+            if (m_view.GetPageInfoFromTreeNode(node).HasChildren || ServerManager.Instance.Server.Model.LastLoginConnection?.Server.Type == "Base") {
                 m_view.AddDummyChildTreeNode(node);
             }
         }
@@ -239,13 +237,13 @@ namespace IXVIVAN.MindWiki.Client {
             if (pages != null) {
                 foreach (PageInfo pageInfo in pages) {
                     object childNode = m_view.AddChildTreeNode(node, pageInfo);
-                    if (pageInfo.HasChildren || ServerManager.Instance.Server.Model.LastLoginConnection.Server.Type == "Base") {
+                    if (pageInfo.HasChildren || ServerManager.Instance.Server.Model.LastLoginConnection?.Server.Type == "Base") {
                         m_view.AddDummyChildTreeNode(childNode);
                     }
                 }
             }
             // On a "Base" server an empty result keeps the node expandable but collapsed.
-            if (ServerManager.Instance.Server.Model.LastLoginConnection.Server.Type == "Base") {
+            if (ServerManager.Instance.Server.Model.LastLoginConnection?.Server.Type == "Base") {
                 if (pages == null || pages.Count == 0) {
                     m_view.AddDummyChildTreeNode(node);
                     m_view.CollapseTreeNode(node);

@@ -741,6 +741,91 @@ namespace IXVIVAN.MindWiki.Client
 			}
 		}
 
+		/// <summary>
+		/// Editor actions are handled here; the mind-map-to-text answer goes to the html content
+		/// editor (the mind map is the selected one when it answers), every other action to the
+		/// selected content editor.
+		/// </summary>
+		public override ActionResult HandleAction(IAction action)
+		{
+			if (action is SaveDocumentAction)
+			{
+				return ToActionResult(SaveDocument());
+			}
+			if (action is SaveAsDocumentAction)
+			{
+				return ToActionResult(SaveAsDocument());
+			}
+			if (action is ReverseContentsOrderAction)
+			{
+				ReverseContentsOrder();
+				return ActionResult.Success;
+			}
+			if (action is ShowAttachmentsAction)
+			{
+				View.ShowAttachments();
+				return ActionResult.Success;
+			}
+			if (action is EditTagsAction)
+			{
+				return EditTags();
+			}
+			if (action is GetDocumentTitleAction)
+			{
+				((GetDocumentTitleAction)action).Property = Model.Title;
+				return ActionResult.Success;
+			}
+			if (action is ResponseMindMapToTextAction)
+			{
+				foreach (IContentEditor contentEditor in Model.ContentEditors)
+				{
+					if (contentEditor.Model.Type == ContentType.Html)
+					{
+						return contentEditor.Controller.HandleAction(action);
+					}
+				}
+				return ActionResult.NotHandled;
+			}
+			if (Model.SelectedContentEditor != null)
+			{
+				return Model.SelectedContentEditor.Controller.HandleAction(action);
+			}
+			return ActionResult.NotHandled;
+		}
+
+		private static ActionResult ToActionResult(EditorActionResult result)
+		{
+			switch (result)
+			{
+				case EditorActionResult.Success:
+					return ActionResult.Success;
+				case EditorActionResult.Canceled:
+					return ActionResult.Cancelled;
+			}
+			return ActionResult.Failure;
+		}
+
+		/// <summary>
+		/// The tags are kept in the repository params and sent to the server with the next save.
+		/// </summary>
+		private ActionResult EditTags()
+		{
+			using (IInputTextDialog dialog = Model.Client.Model.GenericFactory.Create(typeof(IInputTextDialog)) as IInputTextDialog)
+			{
+				dialog.Title = Model.ResourceProvider.GetString("LABEL_TAGS");
+				dialog.Message = Model.ResourceProvider.GetString("MSG_INPUT_TAGS");
+				dialog.InputText = Model.RepositoryParams.ContainsKey(ServerConstants.KeyTags) ? Model.RepositoryParams.GetStringValue(ServerConstants.KeyTags) : "";
+				if (dialog.ShowDialog() != DialogResult.OK)
+				{
+					return ActionResult.Cancelled;
+				}
+				Model.RepositoryParams.Update(ServerConstants.KeyTags, dialog.InputText);
+				UpdateTags(dialog.InputText);
+				Model.IsDirty = true;
+				return ActionResult.Success;
+			}
+		}
+
 		private void ReverseContentsOrder()
 		{
 			List<ContentInfo> rm = new List<ContentInfo>();

@@ -13,7 +13,6 @@ using IXVIVAN.MindWiki.Editor;
 using IXVIVAN.MindWiki.Client;
 using IXVIVAN.MindWiki.Client.Panels;
 using System.Runtime.CompilerServices;
-using IXVIVAN.DrareDor.Client.Panels;
 using IXVIVAN.DrareDor.Client;
 
 namespace MindWikiClientLite

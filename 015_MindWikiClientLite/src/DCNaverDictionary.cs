@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using IXVIVAN.Common;
 using IXVIVAN.Common.Resource;
-using IXVIVAN.Common.WinForms;
 using MindFusion.Diagramming.WinForms;
 using IXVIVAN.MindWiki.Client;
 using IXVIVAN.MindWiki;

@@ -12,7 +12,6 @@ using IXVIVAN.Common.Resource;
 using IXVIVAN.MindMap.WinForms;
 using IXVIVAN.MindMap;
 using IXVIVAN.Common.Document;
-using IXVIVAN.Drawing.WinForms;
 using IXVIVAN.Html;
 using IXVIVAN.MindWiki.Client;
 using IXVIVAN.DrareDor.Client;

@@ -16,28 +16,22 @@ using IXVIVAN.Common.Resource;
 using IXVIVAN.Images.ClipArt;
 using IXVIVAN.MindWiki.Client;
 using IXVIVAN.MindWiki.Client.Forms;
-using IXVIVAN.Common.Export;
 using IXVIVAN.Common.Ad;
 using IXVIVAN.MindWiki.Action;
 using IXVIVAN.Common.Report;
 using IXVIVAN.MindWiki.Server;
 using IXVIVAN.MindWiki.Editor;
-using IXVIVAN.MindWiki.Editors;
 using IXVIVAN.Common.WinForms;
 using SingleInstancing;
 using IXVIVAN.MindWiki.Forms;
 using IXVIVAN.Html.Action;
 using IXVIVAN.Html;
-using IXVIVAN.Common.Action.GetProperty;
-using IXVIVAN.Common.FileDialog;
 using IXVIVAN.Common.Factory;
 using IXVIVAN.MindWiki.ContentEditor;
-using IXVIVAN.Common.Worker.WinForms;
 using IXVIVAN.Common.WinForms.WorkerManagerDialog;
 using MindWikiClientLite.Forms;
 using IXVIVAN.MindWiki.Panel;
 using MindWikiClientLite.Panels;
-using IXVIVAN.Common.WinForms.ValueChanger;
 using IXVIVAN.Common.Splash;
 
 #endregion
@@ -84,12 +78,15 @@ namespace MindWikiClientLite
         {
             SplashRunner.SetMessage("Initializing Components...");
             InitializeComponent();
+            dockPanelMain.Theme = new DockPanelTheme();
 
             this.Location = new Point(0, 0);
             this.Bounds = new Rectangle(0, 0, 600, 480);
 
             m_model = new ClientModel();
             m_model.GenericFactory = new GenericFactory();
+            IInputTextDialogFactory inputTextDialogFactory = new InputTextDialogFactory();
+            m_model.GenericFactory.Register(inputTextDialogFactory.CreatureType, inputTextDialogFactory.Create);
 
             // Created last because the controller receives the model with its GenericFactory
             // already set.

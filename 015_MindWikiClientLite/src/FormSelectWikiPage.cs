@@ -4,8 +4,6 @@ using IXVIVAN.Common;
 using IXVIVAN.MindWiki.Control;
 using IXVIVAN.MindWiki.Forms;
 using IXVIVAN.MindWiki.Server;
-using IXVIVAN.MindWiki.Wiki;
-using IXVIVAN.Common.Request;
 using IXVIVAN.Common.Resource;
 
 namespace MindWikiClientLite

@@ -1,7 +1,5 @@
-using IXVIVAN.Common;
 using IXVIVAN.MindMap;
 using IXVIVAN.MindWiki;
-using IXVIVAN.MindWiki.Client.Event;
 using IXVIVAN.MindWiki.Control;
 
 namespace MindWikiClientLite

@@ -1,5 +1,4 @@
 using System;
-using IXVIVAN.Common.Action;
 using IXVIVAN.Images.ClipArt;
 
 namespace IXVIVAN.Images.Symbol.Action

@@ -1,7 +1,5 @@
 using IXVIVAN.Common.Action;
 using IXVIVAN.MindWiki;
-using IXVIVAN.Common.Logging;
-using IXVIVAN.Common.Utility;
 
 namespace IXVIVAN.DrareDor.Server.Actions
 {

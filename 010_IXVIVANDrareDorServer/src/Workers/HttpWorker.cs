@@ -7,7 +7,6 @@ using IXVIVAN.MindWiki.Server;
 using IXVIVAN.Common.Resource;
 using IXVIVAN.Common.Http;
 using IXVIVAN.MindWiki;
-using IXVIVAN.Common.Utility;
 using IXVIVAN.Common.Worker;
 
 namespace IXVIVAN.DrareDor.Server.Workers

@@ -1,7 +1,6 @@
 using System;
 using MindFusion.Diagramming.WinForms;
 using IXVIVAN.Images;
-using IXVIVAN.Common.WinForms;
 
 namespace IXVIVAN.MindMap.Action
 {

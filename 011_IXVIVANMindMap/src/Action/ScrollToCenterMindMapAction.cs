@@ -3,10 +3,6 @@ using System.Windows.Forms;
 
 using MindFusion.Diagramming;
 
-using IXVIVAN.Common;
-using IXVIVAN.Common.Command;
-using IXVIVAN.Common.Enum;
-using IXVIVAN.Logging;
 
 namespace IXVIVAN.MindMap.Action
 {

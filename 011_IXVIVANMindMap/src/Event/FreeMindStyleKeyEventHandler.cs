@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using IXVIVAN.Common.Document;
 using IXVIVAN.Images;
 using IXVIVAN.MindMap.Visitor;
 

@@ -5,15 +5,10 @@ using System.Linq;
 using System.Windows.Forms;
 using MindFusion.Diagramming;
 
-using IXVIVAN.Common.Enum;
 using IXVIVAN.Images;
 
-using IXVIVAN.Common.Command;
-using IXVIVAN.Common.Message;
-using IXVIVAN.Common.Action;
 using IXVIVAN.Common.Event;
 
-using IXVIVAN.MindMap.Command;
 using IXVIVAN.MindMap.Action;
 using IXVIVAN.MindMap.Event;
 
@@ -206,14 +201,14 @@ namespace IXVIVAN.MindMap.Event
 						View.Invalidate(View.DocToClient(node.Bounds));
 
 						m_dragNode = node;
-
-						PointF prevPoint = View.ClientToDoc(m_prevMousePosition);
-						PointF curPoint = View.ClientToDoc(e.Location);
-
-						// Shifts the ghost by the doc-space distance moved since the last mouse
-						// event.
-						m_ghostNode.Move(m_ghostNode.Bounds.X + (curPoint.X - prevPoint.X), m_ghostNode.Bounds.Y + (curPoint.Y - prevPoint.Y));
 					}
+
+					PointF prevPoint = View.ClientToDoc(m_prevMousePosition);
+					PointF curPoint = View.ClientToDoc(e.Location);
+
+					// Shifts the ghost by the doc-space distance moved since the last mouse
+					// event.
+					m_ghostNode.Move(m_ghostNode.Bounds.X + (curPoint.X - prevPoint.X), m_ghostNode.Bounds.Y + (curPoint.Y - prevPoint.Y));
 				}
 			}
 

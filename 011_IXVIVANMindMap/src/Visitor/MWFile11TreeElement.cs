@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using IXVIVAN.Common.Visitor;
 using System.Xml;
 
@@ -134,22 +135,22 @@ namespace IXVIVAN.MindMap.Visitor
             {
                 // Convert.ToSingle reads with the current culture, so "1.5" is read differently
                 // where a comma is the decimal separator.
-                mX = Convert.ToSingle(node.Attributes.GetNamedItem("X").Value);
+                mX = Convert.ToSingle(node.Attributes.GetNamedItem("X").Value, CultureInfo.InvariantCulture);
             }
 
             if (node.Attributes.GetNamedItem("Y") != null)
             {
-                mY = Convert.ToSingle(node.Attributes.GetNamedItem("Y").Value);
+                mY = Convert.ToSingle(node.Attributes.GetNamedItem("Y").Value, CultureInfo.InvariantCulture);
             }
 
             if (node.Attributes.GetNamedItem("Width") != null)
             {
-                mWidth = Convert.ToSingle(node.Attributes.GetNamedItem("Width").Value);
+                mWidth = Convert.ToSingle(node.Attributes.GetNamedItem("Width").Value, CultureInfo.InvariantCulture);
             }
 
             if (node.Attributes.GetNamedItem("Height") != null)
             {
-                mHeight = Convert.ToSingle(node.Attributes.GetNamedItem("Height").Value);
+                mHeight = Convert.ToSingle(node.Attributes.GetNamedItem("Height").Value, CultureInfo.InvariantCulture);
             }
 
             if (node.Attributes.GetNamedItem("Url") != null)

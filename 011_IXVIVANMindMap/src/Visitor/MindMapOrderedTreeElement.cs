@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using IXVIVAN.Common.Visitor;
 using MindFusion.Diagramming;
 
 namespace IXVIVAN.MindMap.Visitor

@@ -1,16 +1,8 @@
 using System;
 
-using IXVIVAN.Document;
 
 using System.Windows.Forms;
-using IXVIVAN.Common;
-using IXVIVAN.TempPath;
-using IXVIVAN.Common.Request;
-using IXVIVAN.Menu;
-using IXVIVAN.Document.Resources;
-using IXVIVAN.Language;
 using IXVIVAN.MindMap;
-using SIClient;
 
 namespace IXVIVAN.MindWiki.Action
 {

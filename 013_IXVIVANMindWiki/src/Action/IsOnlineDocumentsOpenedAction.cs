@@ -1,5 +1,4 @@
 using System;
-using IXVIVAN.Common.Action;
 
 namespace IXVIVAN.MindWiki.Action
 {

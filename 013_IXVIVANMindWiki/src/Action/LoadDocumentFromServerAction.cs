@@ -2,9 +2,6 @@ namespace IXVIVAN.MindWiki.Action
 {
     using System;
 
-    using IXVIVAN.Common.Document;
-    using IXVIVAN.Common.Worker;
-    using IXVIVAN.Images.Applications;
 
     public class LoadDocumentFromServerAction : DocumentFromServerAction
     {

@@ -1,6 +1,5 @@
 using System;
 
-using IXVIVAN.Common.Action;
 using IXVIVAN.MindMap; 
 
 namespace IXVIVAN.MindWiki.Action

@@ -18,6 +18,7 @@ namespace IXVIVAN.MindWiki.Config
 		string m_version;
 		string m_autoLoginConnectionId;
 		string m_lastLoginConnectionId;
+		string m_defaultServerId;
 		List<ConnectionElement> m_connections = new List<ConnectionElement>();
 		List<DocumentElement> m_recentDocuments = new List<DocumentElement>();
 
@@ -43,6 +44,18 @@ namespace IXVIVAN.MindWiki.Config
 			}
 			set{
 				m_lastLoginConnectionId = value;
+			}
+		}
+
+		/// <summary>
+		/// The server chosen in the select server dialog; empty means the server config's default.
+		/// </summary>
+		public string DefaultServerId{
+			get{
+				return m_defaultServerId;
+			}
+			set{
+				m_defaultServerId = value;
 			}
 		}
 
@@ -198,6 +211,7 @@ namespace IXVIVAN.MindWiki.Config
 		public override void LoadFromXmlNode(XmlDocumenter xd, XmlNode xmlNode)
 		{
 			m_version = xd.GetAttribute(xmlNode, "Version");
+			m_defaultServerId = xd.GetAttribute(xmlNode, "DefaultServerId");
 			
 			m_autoLoginConnectionId = xd.GetAttribute(xmlNode.SelectSingleNode("AutoLogin"), "ConnectionId");
 			m_lastLoginConnectionId = xd.GetAttribute(xmlNode.SelectSingleNode("LastLogin"), "ConnectionId");
@@ -218,6 +232,7 @@ namespace IXVIVAN.MindWiki.Config
 			XmlNode clientConfigNode = xd.AppendChild(parentXmlNode, "ClientConfig");
 			// Always writes version 1.1, whatever Version held when loaded.
 			xd.AppendAttribute(clientConfigNode, "Version", "1.1");
+			xd.AppendAttribute(clientConfigNode, "DefaultServerId", m_defaultServerId);
 			
 			XmlNode autoLoginNode = xd.AppendChild(clientConfigNode, "AutoLogin");
 			xd.AppendAttribute(autoLoginNode, "ConnectionId", m_autoLoginConnectionId);

@@ -1,8 +1,6 @@
 using System;
 using System.Xml;
 
-using IXVIVAN.Logging;
-using IXVIVAN.Common;
 using IXVIVAN.Common.Xml;
 using IXVIVAN.Cryptography;
 

@@ -1,4 +1,3 @@
-using IXVIVAN.Common.Document;
 using IXVIVAN.Logging;
 
 namespace IXVIVAN.MindWiki.ContentEditor

@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using IXVIVAN.Common.Document;
 using IXVIVAN.MindWiki.Editor;
 
 namespace IXVIVAN.MindWiki.ContentEditor

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using IXVIVAN.Common.Event;
 
 namespace IXVIVAN.MindWiki.Control
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using IXVIVAN.MindWiki.Event;
-using IXVIVAN.Common.Event;
 
 namespace IXVIVAN.MindWiki.Control
 {

@@ -1,4 +1,3 @@
-using IXVIVAN.Common.Resource;
 using IXVIVAN.Common;
 using IXVIVAN.Common.Document;
 using IXVIVAN.Logging;
@@ -114,7 +113,11 @@ namespace IXVIVAN.MindWiki.Editor
 
 		public void Print()
 		{
-
+			ContentEditor.IContentEditor selectedEditor = m_model.SelectedContentEditor;
+			if(null != selectedEditor)
+			{
+				((IPrintable)selectedEditor).Print();
+			}
 		}
 
 		public IEditorModel Model{
@@ -221,6 +224,9 @@ namespace IXVIVAN.MindWiki.Editor
 				ContentInfo content = position.Current;
 				
 				ContentEditor.IContentEditor contentEditor = NewContentEditor(content);
+				if(null == contentEditor){
+					return false;
+				}
 				// Only loaded contents get the worker dialog factory; editors from
 				// NewContentEditor alone do not.
 				contentEditor.Model.WorkerManagerDialogFactory = m_model.WorkerManagerDialogFactory;

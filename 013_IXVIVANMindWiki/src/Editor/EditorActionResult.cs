@@ -1,4 +1,4 @@
 namespace IXVIVAN.MindWiki.Editor
 {
-	public enum EditorActionResult { Success, Fail, Canceled };
+	public enum EditorActionResult { Success, Succeed = Success, ResultDone = Success, Fail, Failed = Fail, Canceled, Cancelled = Canceled };
 }

@@ -94,10 +94,10 @@ namespace IXVIVAN.MindWiki.Editor
     /// </summary>
     public enum SaveLocation
     {
-        Undefined,
-        Server,
-        Local,
+        Undefined, Empty = Undefined, Unknown = Undefined,
+        Server, MindWiki = Server, ONLINE = Server, DRAREDOR = Server,
+        Local, File = Local, DISK = Local,
         Blog,
-        DrareDorNe
+        DrareDorNe, DrareDor = DrareDorNe, CLIPBOARD = DrareDorNe
     }
 }

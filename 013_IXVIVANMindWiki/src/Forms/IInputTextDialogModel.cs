@@ -1,5 +1,4 @@
 using IXVIVAN.Common;
-using IXVIVAN.Common.Action;
 
 namespace IXVIVAN.MindWiki.Forms
 {

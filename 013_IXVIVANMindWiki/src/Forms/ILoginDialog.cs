@@ -1,7 +1,5 @@
 using System;
 using IXVIVAN.Common;
-using IXVIVAN.Common.Action;
-using IXVIVAN.Common.Resource;
 
 namespace IXVIVAN.MindWiki.Forms
 {

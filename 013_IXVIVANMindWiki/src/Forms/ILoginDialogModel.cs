@@ -1,5 +1,3 @@
-using IXVIVAN.Common;
-using IXVIVAN.Common.Action;
 
 namespace IXVIVAN.MindWiki.Forms
 {

@@ -1,4 +1,3 @@
-using IXVIVAN.Common;
 using IXVIVAN.MindWiki.Editor;
 
 namespace IXVIVAN.MindWiki.Forms

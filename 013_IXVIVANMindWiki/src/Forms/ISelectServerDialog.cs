@@ -1,6 +1,5 @@
 using System;
 using IXVIVAN.Common;
-using IXVIVAN.Common.Action;
 
 namespace IXVIVAN.MindWiki.Forms
 {

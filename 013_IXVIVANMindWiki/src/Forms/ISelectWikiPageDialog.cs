@@ -1,6 +1,5 @@
 using System;
 using IXVIVAN.Common;
-using IXVIVAN.Common.Action;
 using IXVIVAN.MindWiki.Control;
 
 namespace IXVIVAN.MindWiki.Forms

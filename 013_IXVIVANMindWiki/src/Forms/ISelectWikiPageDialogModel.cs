@@ -1,4 +1,3 @@
-using IXVIVAN.Common;
 
 namespace IXVIVAN.MindWiki.Forms
 {

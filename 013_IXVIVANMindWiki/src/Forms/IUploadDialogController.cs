@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using IXVIVAN.Common.Action;
 
 namespace IXVIVAN.MindWiki.Forms
 {

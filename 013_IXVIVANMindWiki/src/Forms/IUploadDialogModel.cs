@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using IXVIVAN.Common.Action;
 using IXVIVAN.MindWiki.Event;
 
 namespace IXVIVAN.MindWiki.Forms

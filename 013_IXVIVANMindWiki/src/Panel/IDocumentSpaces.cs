@@ -1,5 +1,3 @@
-using IXVIVAN.Common;
-using IXVIVAN.Common.Action;
 using IXVIVAN.MindWiki.Forms;
 using IXVIVAN.MindWiki.Control;
 

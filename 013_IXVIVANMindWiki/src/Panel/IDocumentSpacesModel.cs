@@ -1,4 +1,3 @@
-using IXVIVAN.Common;
 using IXVIVAN.MindWiki.Forms;
 
 namespace IXVIVAN.MindWiki.Panel

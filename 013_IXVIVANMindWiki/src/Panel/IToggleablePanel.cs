@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using IXVIVAN.Common.Action;
 using IXVIVAN.MindWiki.Forms;
 
 namespace IXVIVAN.MindWiki.Panel

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using IXVIVAN.Common;
 using IXVIVAN.Common.Action;
 using IXVIVAN.MindWiki.Editor;
 using IXVIVAN.MindWiki.ContentEditor;

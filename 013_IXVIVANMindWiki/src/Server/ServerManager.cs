@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using IXVIVAN.Common;
 
 namespace IXVIVAN.MindWiki.Server
 {
@@ -9,6 +10,17 @@ namespace IXVIVAN.MindWiki.Server
 	{
 		Dictionary<string, IServer> m_servers = new Dictionary<string, IServer>();
 		IServer m_server;
+
+		/// <summary>
+		/// The same object as Singleton&lt;ServerManager&gt;.Instance.
+		/// </summary>
+		public static ServerManager Instance
+		{
+			get{
+				return Singleton<ServerManager>.Instance;
+			}
+		}
+
 		public IServer Server
 		{
 			get{

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Text.RegularExpressions;
 
-using IXVIVAN.Common;
 using IXVIVAN.Common.Resource;
 using IXVIVAN.Logging;
 

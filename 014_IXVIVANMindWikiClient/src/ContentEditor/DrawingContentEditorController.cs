@@ -4,9 +4,7 @@ using System.Drawing;
 
 using IXVIVAN.Common.Action;
 using IXVIVAN.Common.Document;
-using IXVIVAN.Common.TempPath;
 using IXVIVAN.Drawing;
-using IXVIVAN.Drawing.Action;
 
 using IXVIVAN.MindWiki.ContentEditor;
 using IXVIVAN.MindWiki.Editor;

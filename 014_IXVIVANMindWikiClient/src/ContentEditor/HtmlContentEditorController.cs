@@ -2,15 +2,12 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 
-using IXVIVAN.Common;
 using IXVIVAN.Common.Event;
 using IXVIVAN.Common.Action;
 using IXVIVAN.Common.Document;
-using IXVIVAN.Common.TempPath;
 using IXVIVAN.Html;
 using IXVIVAN.Html.Action;
 using IXVIVAN.MindMap.Action;
-using IXVIVAN.MindMap.Control;
 
 using IXVIVAN.MindWiki.ContentEditor;
 using IXVIVAN.MindWiki.Editor;
@@ -153,7 +150,8 @@ namespace IXVIVAN.MindWiki.Client.ContentEditor
         /// </summary>
         public override ActionResult HandleAction(IAction action)
         {
-            if (base.PreHandleAction(action) == ActionResult.NotHandled)
+            ActionResult result = base.PreHandleAction(action);
+            if (result == ActionResult.NotHandled)
             {
                 // Actions are forwarded only when the base class leaves them unhandled and they
                 // are of a type the HTML control understands.
@@ -162,7 +160,7 @@ namespace IXVIVAN.MindWiki.Client.ContentEditor
                     return m_htmlEditorControl.HandleAction(action);
                 }
             }
-            return ActionResult.NotHandled;
+            return result;
         }
 
         /// <summary>

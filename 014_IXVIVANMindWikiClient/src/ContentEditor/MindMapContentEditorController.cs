@@ -5,7 +5,6 @@ using System.Drawing.Imaging;
 using IXVIVAN.Common.Action;
 using IXVIVAN.Common.Document;
 using IXVIVAN.Common.Event;
-using IXVIVAN.Common.TempPath;
 using IXVIVAN.Html;
 using IXVIVAN.Images;
 using IXVIVAN.Images.Symbol.Action;
@@ -57,7 +56,7 @@ namespace IXVIVAN.MindWiki.Client.ContentEditor
 		{
 			m_startUpTimer.Enabled = false;
 
-			if (!((Control)MindMapController.View).IsDisposed)
+			if (!((System.Windows.Forms.Control)MindMapController.View).IsDisposed)
 			{
 				MindMapController.ScrollToCenter();
 			}
@@ -138,7 +137,12 @@ namespace IXVIVAN.MindWiki.Client.ContentEditor
 			// restored afterwards.
 			MindMapController.HandleAction(new UnselectAllMindMapAction());
 			System.Drawing.Bitmap bitmap = ((Diagram)MindMapController.Model).CreateImage();
-			bitmap.Save(m_model.TempPath + "\\" + m_model.Content.Id + ".jpg", MindWikiConstants.WikiPageImageFormat);
+			// Written through a file stream: the image encoder would take the backslash path literally
+			// on Mono, where only file IO maps it (MONO_IOMAP).
+			using (System.IO.FileStream stream = System.IO.File.Create(m_model.TempPath + "\\" + m_model.Content.Id + ".jpg"))
+			{
+				bitmap.Save(stream, MindWikiConstants.WikiPageImageFormat);
+			}
 			// Disposed straight after saving to release the bitmap's GDI resources.
 			bitmap.Dispose();
 			MindMapController.HandleAction(new RestoreSelectionMindMapAction());
@@ -175,7 +179,8 @@ namespace IXVIVAN.MindWiki.Client.ContentEditor
 		/// </summary>
 		public override ActionResult HandleAction(IAction action)
 		{
-			if (PreHandleAction(action) == ActionResult.NotHandle)
+			ActionResult result = PreHandleAction(action);
+			if (result == ActionResult.NotHandle)
 			{
 				if (action is IMindMapAction ||
 					action is IEditAction ||
@@ -184,7 +189,7 @@ namespace IXVIVAN.MindWiki.Client.ContentEditor
 					return MindMapController.HandleAction(action);
 				}
 			}
-			return ActionResult.NotHandle;
+			return result;
 		}
 
 		public override void OnCreated()

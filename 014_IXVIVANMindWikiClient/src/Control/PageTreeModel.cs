@@ -3,10 +3,7 @@ using IXVIVAN.MindWiki.Event;
 using IXVIVAN.Logging;
 using IXVIVAN.Common;
 using IXVIVAN.Common.Factory;
-using IXVIVAN.Common.Location;
 using IXVIVAN.Common.Resource;
-using IXVIVAN.Common.Serialize;
-using IXVIVAN.Common.Settings;
 using IXVIVAN.Common.Action;
 
 namespace IXVIVAN.MindWiki.Client.Control {

@@ -1,4 +1,3 @@
-using IXVIVAN.Common;
 using IXVIVAN.MindWiki.Editor;
 using IXVIVAN.MindWiki.Event;
 using IXVIVAN.MindWiki.Server;

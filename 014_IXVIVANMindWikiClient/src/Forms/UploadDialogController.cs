@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using IXVIVAN.Common.WinForms;
 using IXVIVAN.MindWiki.Action;
 using IXVIVAN.MindWiki.Event;
 using IXVIVAN.MindWiki.Forms;
@@ -41,8 +40,7 @@ namespace IXVIVAN.MindWiki.Client.Forms {
         }
 
         /// <summary>
-        /// Dropped files go straight to the view, not through the model, so no AttachmentAdded
-        /// event is raised for them.
+        /// Dropped files go through the model like picked ones, so they are uploaded too.
         /// </summary>
         public void OnDragDrop(object sender, DragEventArgs e) {
             if (e.Data.GetDataPresent(DataFormats.FileDrop)) {
@@ -52,7 +50,7 @@ namespace IXVIVAN.MindWiki.Client.Forms {
                     // The comment starts as the file name without its folder, e.g. "C:\docs\a.txt"
                     // gives "a.txt".
                     info.Comment = Path.GetFileName(file);
-                    m_view.AddAttachement(info);
+                    m_model.AddAttachment(info);
                 }
             }
         }

@@ -44,10 +44,12 @@ namespace MindWikiClientLite.ContentEditor {
         
         /// <summary> 미리 보기 기능 제공 </summary>
         public void PrintPreview() {
+            htmlEditorControlMain.PrintPreview();
         }
 
         /// <summary>문서 내용 Print</summary>
         public void Print() {
+            htmlEditorControlMain.Print();
         }      
 
 	    #endregion

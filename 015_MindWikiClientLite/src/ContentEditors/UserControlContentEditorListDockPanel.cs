@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
-using IXVIVAN.Common.Resource;
-using IXVIVAN.Common;
 using IXVIVAN.MindWiki.ContentEditor;
 using IXVIVAN.MindWiki.Editor;
 using IXVIVAN.MindWiki.Client.ContentEditor;
@@ -176,6 +174,7 @@ namespace MindWikiClientLite.ContentEditors
         public UserControlContentEditorListDockPanel()
         {
             InitializeComponent();
+            dockPanelMain.Theme = new DockPanelTheme();
         }
         #endregion
 

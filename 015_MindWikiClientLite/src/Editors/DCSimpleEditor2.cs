@@ -2,20 +2,14 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 using WeifenLuo.WinFormsUI.Docking;
-using IXVIVAN.Logging;
-using IXVIVAN.Common;
-using IXVIVAN.Common.WinForms;
-using IXVIVAN.Common.Action;
 using IXVIVAN.Common.Resource;
 using IXVIVAN.Common.Document;
 using IXVIVAN.MindWiki;
 using IXVIVAN.MindWiki.Editor;
 using IXVIVAN.MindWiki.Action;
 using IXVIVAN.MindWiki.ContentEditor;
-using IXVIVAN.MindWiki.ContentEditor.Action;
 using IXVIVAN.MindWiki.Panel;
 using IXVIVAN.MindWiki.Client;
-using IXVIVAN.MindWiki.Client.Action;
 using IXVIVAN.DrareDor;
 using IXVIVAN.DrareDor.Actions;
 using MindWikiClientLite.ContentEditors;
@@ -33,6 +27,7 @@ namespace MindWikiClientLite.Editors
         public DCSimpleEditor2()
         {
             InitializeComponent();
+            dockPanelMain.Theme = new DockPanelTheme();
 
             if (ResourceManager.Instance.ResourceChanger != null)
                 ResourceManager.Instance.ResourceChanger.Change(this);
@@ -173,7 +168,7 @@ namespace MindWikiClientLite.Editors
         /// </summary>
         public void UpdatePageInfoUI()
         {
-            if (m_model.RepositoryParams.Type != SaveLocation.DRAREDOR ||
+            if (m_model.RepositoryParams.Type != SaveLocation.DRAREDOR || m_model.PageInfo == null ||
                 String.IsNullOrEmpty(m_model.PageInfo.Status))
             {
                 toolStripButtonNotToShare.Enabled = false;

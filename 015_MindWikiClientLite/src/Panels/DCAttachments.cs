@@ -2,18 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
-using IXVIVAN.Logging;
-using IXVIVAN.Common;
-using IXVIVAN.Common.Action;
 using IXVIVAN.Common.Resource;
-using IXVIVAN.Common.Document;
-using IXVIVAN.Common.Html.Parser;
-using IXVIVAN.Common.Worker;
 using IXVIVAN.MindWiki;
 using IXVIVAN.MindWiki.Panel;
 using IXVIVAN.MindWiki.Client;
-using IXVIVAN.MindWiki.Client.Locator;
-using IXVIVAN.MindWiki.Client.Repository;
 using IXVIVAN.MindWiki.Client.Panels;
 
 namespace MindWikiClientLite.Panels

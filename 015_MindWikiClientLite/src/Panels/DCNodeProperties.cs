@@ -154,7 +154,8 @@ namespace MindWikiClientLite.Panels {
         /// Node.Note -> webBrowserNote
         /// </summary>
         private void UpdateNote() {
-            webBrowserNote.Document.Body.InnerHtml = mNode.Note;
+            // Document stays null until a DocumentText has loaded, so the whole page is set.
+            webBrowserNote.DocumentText = "<html><body>" + mNode.Note + "</body></html>";
         }
 
         /// <summary>

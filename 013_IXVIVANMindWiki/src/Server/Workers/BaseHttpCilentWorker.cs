@@ -1,4 +1,3 @@
-using IXVIVAN.Common.Xml;
 using IXVIVAN.Common.Worker;
 using IXVIVAN.Common.Resource;
 

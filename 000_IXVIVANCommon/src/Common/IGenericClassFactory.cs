@@ -1,0 +1,7 @@
+namespace IXVIVAN.Common
+{
+    public interface IGenericClassFactory<T>
+    {
+        T CreateClass();
+    }
+}

@@ -1,0 +1,7 @@
+namespace IXVIVAN.Logging
+{
+    public interface ILoggable
+    {
+        ILogger Logger { set; }
+    }
+}

@@ -1,0 +1,11 @@
+using IXVIVAN.Common.Action;
+
+namespace IXVIVAN.Html.Action
+{
+    /// <summary>
+    /// Marks the actions that an IHtmlEditControl performs.
+    /// </summary>
+    public interface IHtmlAction : IAction
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace IXVIVAN.MindMap.Action
+{
+    public class RefreshMindMapAction : IMindMapAction
+    {
+    }
+}

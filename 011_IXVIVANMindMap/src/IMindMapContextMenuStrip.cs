@@ -1,0 +1,9 @@
+using System.Drawing;
+
+namespace IXVIVAN.MindMap
+{
+    public interface IMindMapContextMenuStrip
+    {
+        void Show(Point position);
+    }
+}

@@ -1,0 +1,11 @@
+using IXVIVAN.Common.Action;
+
+namespace IXVIVAN.MindWiki.Action
+{
+	/// <summary>
+	/// Handled by the client controller itself.
+	/// </summary>
+	public interface IClientAction : IAction
+	{
+	}
+}

@@ -1,0 +1,10 @@
+// Stand-in for Google.GData.Extensions.MediaRss.ThumbnailCollection of the Google Data (GData)
+// library (not served by any registry): the thumbnails of a photo entry, enumerated by 007.
+using System.Collections.Generic;
+
+namespace Google.GData.Extensions.MediaRss
+{
+    public class ThumbnailCollection : List<MediaThumbnail>
+    {
+    }
+}

@@ -42,7 +42,7 @@ namespace IXVIVAN.Common.TempPath
             }
             else
             {
-                logger.Warn("temppath root already created: path=" + path);
+                logger.Debug("temppath root already created: path=" + path);
             }
 
             // Each owner gets a fresh subfolder under baseDir\Temp named by

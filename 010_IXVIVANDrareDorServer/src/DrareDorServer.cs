@@ -126,6 +126,11 @@ namespace IXVIVAN.DrareDor.Server
                 return true;
             }
 
+            if (wm.Error != null)
+            {
+                Model.Logger.Error(wm.Error.Message);
+                Model.Logger.Debug(wm.Error.ToString());
+            }
             Model.LastLoginConnection = null;
             return false;
         }

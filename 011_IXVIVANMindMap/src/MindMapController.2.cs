@@ -2566,6 +2566,19 @@ namespace IXVIVAN.MindMap
                     }
                     return ActionResult.NotSupported;
                 }
+                else if(action is SetImageMindMapAction)
+                {
+                    MindMapNode node = GetSelectedNode();
+                    if (node != null)
+                    {
+                        LoadImageFromPictureInfo(node, (action as SetImageMindMapAction).Property);
+                        node.ImageSize = NodeImageSize.KeepRatio;
+                        node.ImageLayout = NodeImageLayout.AboveText;
+                        Model.Dirty = true;
+                        View.Invalidate();
+                    }
+                    return ActionResult.Success;
+                }
                 else if(action is RefreshMindMapAction)
                 {
                     View.Invalidate();

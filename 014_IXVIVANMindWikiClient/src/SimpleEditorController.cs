@@ -654,9 +654,10 @@ namespace IXVIVAN.MindWiki.Client
 						}
 						else
 						{
-							// Overwriting adopts the selected page itself, including its id and
+							// Overwriting adopts the selected page itself, including its id, title and
 							// version.
 							Model.PageInfo = saveAsDialog.Model.SelectedPage;
+							Model.Title = Model.PageInfo.Title;
 						}
 						break;
 					case SaveLocation.DrareDor:
@@ -785,6 +786,17 @@ namespace IXVIVAN.MindWiki.Client
 					}
 				}
 				return ActionResult.NotHandled;
+			}
+			if (action is SaveToImageFileMindMapAction)
+			{
+				// The map is exported whichever content tab is selected.
+				foreach (IContentEditor contentEditor in Model.ContentEditors)
+				{
+					if (contentEditor.Model.Type == ContentType.MindMap)
+					{
+						return contentEditor.Controller.HandleAction(action);
+					}
+				}
 			}
 			if (Model.SelectedContentEditor != null)
 			{

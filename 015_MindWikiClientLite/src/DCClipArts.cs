@@ -89,6 +89,11 @@ namespace MindWikiClientLite
             get { return m_controller; }
         }
 
+        public IXVIVAN.Common.Action.IActionHandler ClientActionHandler
+        {
+            set { userControlPictureList.ClientActionHandler = value; }
+        }
+
         public void ClearAlbums()
         {
             comboBoxAlbums.Items.Clear();

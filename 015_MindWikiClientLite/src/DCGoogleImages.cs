@@ -116,6 +116,11 @@ namespace MindWikiClientLite
         {
             set { m_downFolder = value; }
         }
+
+        public IXVIVAN.Common.Action.IActionHandler ClientActionHandler
+        {
+            set { userControlPictureList.ClientActionHandler = value; }
+        }
         #endregion
 
         #region InitializeComponent

@@ -172,7 +172,7 @@ namespace MindWikiClientLite {
 
         /// <summary>User UI 설정</summary>
         public void SetUserUI(UserInfo user) {
-            checkBoxSaveUser.Checked = user.SavePassword;
+            checkBoxSaveUser.Checked = true;
             checkBoxSavePassword.Checked = user.SavePassword;
             if (user.SavePassword)
                 textBoxPassword.Text = user.Password;

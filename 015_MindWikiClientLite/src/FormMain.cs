@@ -135,6 +135,7 @@ namespace MindWikiClientLite
             m_clipArts.Controller.ResourceProvider = m_model.ResourceProvider;
             m_clipArts.Controller.Logger = this.Logger;
             m_clipArts.Controller.WorkerManagerDialogFactory = this;
+            m_clipArts.ClientActionHandler = m_controller;
             // Online downloads go under the user data folder, while the offline set is read from
             // the application folder.
             m_clipArts.Controller.OnlineDownFolder = this.DataFolder + "\\ClipArts";
@@ -152,6 +153,7 @@ namespace MindWikiClientLite
             m_googleImages.ResourceProvider = m_model.ResourceProvider;
             m_googleImages.Logger = this.Logger;
             m_googleImages.DownFolder = this.DataFolder + "\\GoogleImages";
+            m_googleImages.ClientActionHandler = m_controller;
             new ToggleablePanelController(dockPanelMain, m_googleImages, toolStripButtonGoogleImages, googleImagesToolStripMenuItem, DockState.DockRight);
 
             m_docSpaces = new DCDocSpaces();
@@ -604,11 +606,12 @@ namespace MindWikiClientLite
         /// <summary>
         /// The getter is null when the active document is not an IEditor. The setter activates only
         /// a matching document and does nothing for an editor not shown here. Every document must
-        /// be a DockContent or the cast throws.
+        /// be a DockContent or the cast throws. The getter reads the document pane's shown tab:
+        /// ActiveDocument follows Win32 focus hooks, which Mono lacks, and stays on an older tab.
         /// </summary>
         public IEditor ActiveEditor
         {
-            get { return this.dockPanelMain.ActiveDocument as IEditor; }
+            get { return (this.dockPanelMain.ActiveDocumentPane == null ? null : this.dockPanelMain.ActiveDocumentPane.ActiveContent) as IEditor; }
             set
             {
                 foreach (IDockContent content in dockPanelMain.Documents)
@@ -647,6 +650,8 @@ namespace MindWikiClientLite
         public void ShowEditor(IEditor editor)
         {
             (editor as DockContent).Show(dockPanelMain, DockState.Document);
+            // A tab click shows its editor; under Mono ActiveDocumentChanged is not raised for it.
+            (editor as DockContent).VisibleChanged += new EventHandler(dockPanelMain_ActiveDocumentChanged);
         }
 
         public ISymbolManager SymbolManager

@@ -17,6 +17,7 @@ namespace MindWikiClientLite
         private delegate void AddPictureDelegate(PictureInfo picture);
         private delegate void RemovePictureDelegate(PictureInfo picture);
         private delegate void SetImageDelegate(PictureInfo picture, Image image);
+        private IXVIVAN.Common.Action.IActionHandler m_clientActionHandler;
 
         public UserControlPictureList()
         {
@@ -34,6 +35,17 @@ namespace MindWikiClientLite
         private void listViewPictures_DoubleClick(object sender, EventArgs e)
         {
             AddToSelected();
+        }
+
+        /// <summary>
+        /// Receives the picture actions (the client controller, which hands them to the active editor).
+        /// </summary>
+        public IXVIVAN.Common.Action.IActionHandler ClientActionHandler
+        {
+            set
+            {
+                m_clientActionHandler = value;
+            }
         }
 
         public ListView.SelectedListViewItemCollection SelectedItems
@@ -64,6 +76,10 @@ namespace MindWikiClientLite
         public void AddToSelected()
         {
             PictureInfo pictureInfo = GetSelectedPicture();
+            if (pictureInfo != null)
+            {
+                m_clientActionHandler.HandleAction(new IXVIVAN.MindMap.Action.SetImageMindMapAction(pictureInfo));
+            }
         }
 
         public void ChangeSelected()

@@ -242,6 +242,21 @@ namespace IXVIVAN.Resources
             { "MSG_DESCRIBE_ISSUE", "Please describe the problem:" },
             { "LABEL_HTML", "Text" },
             { "MSG_INPUT_TAGS", "Enter tags, separated by spaces." },
+            { "LABEL_PREVIOUS", "Previous" },
+            { "LABEL_NEXT", "Next" },
+            { "LABEL_SEARCH", "Search" },
+            { "SYMBOL_CLOCK", "Time" },
+            { "SYMBOL_CROSS", "Cancelled" },
+            { "SYMBOL_EXCLAMATION", "Important" },
+            { "SYMBOL_FLAG_GREEN", "Green flag" },
+            { "SYMBOL_FLAG_RED", "Red flag" },
+            { "SYMBOL_HEART", "Heart" },
+            { "SYMBOL_HELP", "Question" },
+            { "SYMBOL_LIGHTBULB", "Idea" },
+            { "SYMBOL_STAR", "Star" },
+            { "SYMBOL_TICK", "Done" },
+            { "ALBUM_TOPIC", "Topics" },
+            { "CLIPART_TOPIC", "Topic" },
         };
 
         /// <summary>

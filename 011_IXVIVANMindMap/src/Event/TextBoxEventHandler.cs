@@ -30,6 +30,8 @@ namespace IXVIVAN.MindMap.Event
             {
                 e.SuppressKeyPress = true;
                 m_mmc.Controller.CancelEdit();
+                // Mono does not move the focus off a hidden box, so the view takes it back
+                m_mmc.View.Focus();
             }
         }
 

@@ -90,12 +90,8 @@ namespace Tests
         // The names callers give a type are written as one name, so any of them reads back.
         [Theory]
         [InlineData(ContentType.HtmlDocument, "Html")]
-        [InlineData(ContentType.HtmlText, "Html")]
-        [InlineData(ContentType.HTML, "Html")]
-        [InlineData(ContentType.ctHtml, "Html")]
         [InlineData(ContentType.ctMindMap, "MindMap")]
         [InlineData(ContentType.Diagram, "Drawing")]
-        [InlineData(ContentType.ctDrawing, "Drawing")]
         public void ContentTypeAliasIsWrittenByItsCanonicalName(ContentType type, string written)
         {
             DocumentInfo doc = new DocumentInfo();

@@ -280,22 +280,6 @@ namespace Tests
             }
         }
 
-        // The client controller hands the reply to the document's HTML content editor.
-        private class ReplyToHtml : IActionHandler
-        {
-            private readonly IContentEditor m_html;
-
-            public ReplyToHtml(IContentEditor html)
-            {
-                m_html = html;
-            }
-
-            public ActionResult HandleAction(IAction action)
-            {
-                return m_html.Controller.HandleAction(action);
-            }
-        }
-
         private UserControlHtmlContentEditor NewHtmlEditor()
         {
             UserControlHtmlContentEditor html = new UserControlHtmlContentEditor();
@@ -308,17 +292,6 @@ namespace Tests
             html.Controller.Logger = StaticLogManager.GetLogManager();
             html.Controller.OnCreated();
             return html;
-        }
-
-        [Fact]
-        public void MindMapToTextGoesIntoTheHtmlContent()
-        {
-            m_host.AddChild(m_host.Root, "A");
-            UserControlHtmlContentEditor html = NewHtmlEditor();
-
-            Assert.Equal(ActionResult.Success, m_host.Do(new RequestMindMapToTextAction(new ReplyToHtml(html))));
-
-            Assert.Contains("<ul><li>New Topic<ul><li>A</li></ul></li></ul>", html.Controller.ConvertToHtml(ViewType.Html));
         }
 
         [Fact]

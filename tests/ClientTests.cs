@@ -108,7 +108,8 @@ namespace Tests
         }
 
         /// <summary>
-        /// Insert > Mind Map as Text: the request goes to the mind map, its answer to the text.
+        /// Insert > Mind Map as Text: the request goes to the mind map, its answer to the text,
+        /// while the Text tab is shown.
         /// </summary>
         [Fact]
         public void MindMapToTextAnswerReachesTheHtmlContent()
@@ -117,6 +118,7 @@ namespace Tests
             {
                 IEditor editor = NewDocument();
                 editor.Controller.HandleAction(new AddRootNodeMindMapAction("Plan", null));
+                editor.Model.SelectedContentEditor = ClientAppFixture.GetContentEditor(editor, IXVIVAN.Common.Document.ContentType.Html);
 
                 Assert.Equal(ActionResult.Success, m_app.Form.Controller.HandleAction(new RequestMindMapToTextAction(m_app.Form.Controller)));
 

@@ -204,7 +204,8 @@ namespace Tests
 
         /// <summary>
         /// The image search lists the pictures the server holds (image attachments whose name holds
-        /// the words), downloads them into the data folder and puts one on the selected topic.
+        /// the words) a page at a time, downloads them into the data folder and puts one on the
+        /// selected topic.
         /// </summary>
         [Fact]
         public void ImageSearchListsServerPicturesAndPutsOneOnTheSelectedTopic()
@@ -219,7 +220,10 @@ namespace Tests
             page.Content = "";
             page = server.SavePage(page);
             List<AttachmentInfo> files = new List<AttachmentInfo>();
-            files.Add(new AttachmentInfo(WritePng(m_folder, "sun-pic.png")));
+            for (int i = 0; i < 21; i++)
+            {
+                files.Add(new AttachmentInfo(WritePng(m_folder, "sun-pic" + i.ToString("00") + ".png")));
+            }
             files.Add(new AttachmentInfo(WritePng(m_folder, "moon.png")));
             Assert.True(server.UploadAttachments(page, files));
             server.Model.LastLoginConnection = null;
@@ -232,12 +236,18 @@ namespace Tests
                 FindItem(found, "Search").PerformClick();
                 return found;
             });
-            m_app.WaitFor(delegate { return ListedPictures(panel) == 1 && ClientAppFixture.Find<ListView>(panel).Items[0].ImageIndex >= 0; }, "the picture found");
+            m_app.WaitFor(delegate { return ListedPictures(panel) == 20; }, "the first page");
+            Assert.True(m_app.Run(delegate { return FindItem(panel, "Next").Enabled; }));
+            m_app.Run(delegate { FindItem(panel, "Next").PerformClick(); });
+            m_app.WaitFor(delegate { return ListedPictures(panel) == 1 && ClientAppFixture.Find<ListView>(panel).Items[0].ImageIndex >= 0; }, "the second page");
+            Assert.True(m_app.Run(delegate { return FindItem(panel, "Previous").Enabled; }));
+            m_app.Run(delegate { FindItem(panel, "Previous").PerformClick(); });
+            m_app.WaitFor(delegate { return ListedPictures(panel) == 20 && ClientAppFixture.Find<ListView>(panel).Items[0].ImageIndex >= 0; }, "the first page again");
 
             KeyValuePair<MindMapNode, PictureInfo> put = PutFirstPictureOnNewTopic(panel);
-            Assert.Equal("sun-pic.png", put.Value.Title);
-            Assert.True(File.Exists(Path.Combine(m_app.Form.DataFolder, "GoogleImages", "sun-pic.png")));
-            Assert.Equal("sun-pic.png", put.Key.ImageFileName);
+            Assert.Equal("sun-pic00.png", put.Value.Title);
+            Assert.True(File.Exists(Path.Combine(m_app.Form.DataFolder, "GoogleImages", "sun-pic20.png")));
+            Assert.Equal("sun-pic00.png", put.Key.ImageFileName);
             Assert.NotNull(put.Key.GetImage());
         }
 

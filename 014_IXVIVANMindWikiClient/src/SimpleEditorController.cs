@@ -743,9 +743,9 @@ namespace IXVIVAN.MindWiki.Client
 		}
 
 		/// <summary>
-		/// Editor actions are handled here; the mind-map-to-text answer goes to the html content
-		/// editor (the mind map is the selected one when it answers), every other action to the
-		/// selected content editor.
+		/// Editor actions are handled here; the mind-map-to-text request and the image export go
+		/// to the mind map content editor, its answer to the html content editor, every other
+		/// action to the selected content editor.
 		/// </summary>
 		public override ActionResult HandleAction(IAction action)
 		{
@@ -787,9 +787,9 @@ namespace IXVIVAN.MindWiki.Client
 				}
 				return ActionResult.NotHandled;
 			}
-			if (action is SaveToImageFileMindMapAction)
+			if (action is SaveToImageFileMindMapAction || action is RequestMindMapToTextAction)
 			{
-				// The map is exported whichever content tab is selected.
+				// The map is exported or written as text whichever content tab is selected.
 				foreach (IContentEditor contentEditor in Model.ContentEditors)
 				{
 					if (contentEditor.Model.Type == ContentType.MindMap)

@@ -90,7 +90,7 @@ namespace MindWikiClientLite
 
             m_startNum = startNum;
             toolStripButtonPrev.Enabled = startNum > 0;
-            toolStripButtonNext.Enabled = found.Count > MaxPicturesCount;
+            toolStripButtonNext.Enabled = found.Count >= MaxPicturesCount;
 
             // Pictures of an earlier search may have had the same file name, so they are fetched
             // again.

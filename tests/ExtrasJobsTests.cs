@@ -245,9 +245,10 @@ namespace Tests
             m_app.WaitFor(delegate { return ListedPictures(panel) == 20 && ClientAppFixture.Find<ListView>(panel).Items[0].ImageIndex >= 0; }, "the first page again");
 
             KeyValuePair<MindMapNode, PictureInfo> put = PutFirstPictureOnNewTopic(panel);
-            Assert.Equal("sun-pic00.png", put.Value.Title);
+            // The list holds the pictures in the order their downloads end.
+            Assert.StartsWith("sun-pic", put.Value.Title);
             Assert.True(File.Exists(Path.Combine(m_app.Form.DataFolder, "GoogleImages", "sun-pic20.png")));
-            Assert.Equal("sun-pic00.png", put.Key.ImageFileName);
+            Assert.Equal(put.Value.Title, put.Key.ImageFileName);
             Assert.NotNull(put.Key.GetImage());
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using IXVIVAN.Logging;
+using IXVIVAN.Common;
 
 namespace IXVIVAN.Common.Document
 {

@@ -1,3 +1,4 @@
+using IXVIVAN.Common.Action;
 
 namespace IXVIVAN.Html
 {

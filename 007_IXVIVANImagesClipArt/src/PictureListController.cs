@@ -6,6 +6,7 @@ using System.Threading;
 using System.Net;
 using System.IO;
 using System.Runtime.InteropServices;
+using IXVIVAN.Common;
 
 using Image = System.Drawing.Image;
 

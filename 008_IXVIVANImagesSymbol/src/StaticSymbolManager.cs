@@ -1,5 +1,8 @@
 using IXVIVAN.Common.Resource;
+using IXVIVAN.Logging;
 using IXVIVAN.Images.ClipArt.Google;
+using IXVIVAN.Common.Worker;
+using IXVIVAN.Common;
 using IXVIVAN.Images.ClipArt;
 
 namespace IXVIVAN.Images.Symbol

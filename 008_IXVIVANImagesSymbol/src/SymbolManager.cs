@@ -5,6 +5,7 @@ using IXVIVAN.Logging;
 using IXVIVAN.Images.ClipArt.Google;
 using IXVIVAN.Common.Resource;
 using System.Net;
+using IXVIVAN.Common;
 using System.IO;
 using IXVIVAN.Images.ClipArt;
 using IXVIVAN.Common.Worker;

@@ -1,3 +1,4 @@
+
 namespace IXVIVAN.DrareDor
 {
 	/// <summary>

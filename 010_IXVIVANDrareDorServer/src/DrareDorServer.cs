@@ -6,7 +6,9 @@ using IXVIVAN.MindWiki;
 using IXVIVAN.MindWiki.Server;
 using IXVIVAN.MindWiki.Event;
 
+using IXVIVAN.Common;
 using IXVIVAN.Common.Action;
+using IXVIVAN.Common.Report;
 using IXVIVAN.Common.Worker;
 
 using IXVIVAN.DrareDor;

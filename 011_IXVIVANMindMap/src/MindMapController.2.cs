@@ -26,6 +26,7 @@ using IXVIVAN.Common.Document;
 using IXVIVAN.Common.Resource;
 using IXVIVAN.Images.Symbol.Action;
 using IXVIVAN.Common.Action;
+using IXVIVAN.Common.Event;
 using IXVIVAN.Common.WinForms;
 using IXVIVAN.MindMap.Event;
 

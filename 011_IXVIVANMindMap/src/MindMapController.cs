@@ -7,6 +7,9 @@ using System.Xml;
 
 using MindFusion.Diagramming;
 
+using IXVIVAN.Common;
+using IXVIVAN.Logging;
+using IXVIVAN.Common.Event;
 using IXVIVAN.Images.Symbol;
 
 using IXVIVAN.MindMap;

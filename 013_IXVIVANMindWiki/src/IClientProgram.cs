@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using SingleInstancing;
 
+using IXVIVAN.Logging;
 using IXVIVAN.Common.Resource;
 
 namespace IXVIVAN.MindWiki

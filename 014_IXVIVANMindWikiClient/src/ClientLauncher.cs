@@ -8,6 +8,7 @@ using IXVIVAN.Common.Ad;
 using IXVIVAN.Common.AutoUpdate;
 using IXVIVAN.Common.Resource;
 using IXVIVAN.Common.Splash;
+using IXVIVAN.Common.WinForms;
 using SingleInstancing;
 using IXVIVAN.Logging;
 

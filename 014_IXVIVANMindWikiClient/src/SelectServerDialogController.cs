@@ -4,6 +4,7 @@ using IXVIVAN.MindWiki.Server;
 using IXVIVAN.Common;
 using IXVIVAN.MindWiki.Forms;
 
+using IXVIVAN.Common.Event;
 
 namespace IXVIVAN.MindWiki.Client
 {

@@ -3,6 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
+using IXVIVAN.Common;
+using IXVIVAN.Common.Document;
 using IXVIVAN.MindWiki;
 using IXVIVAN.MindWiki.Server;
 using IXVIVAN.MindWiki.Control;

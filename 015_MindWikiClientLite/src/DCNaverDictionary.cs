@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using IXVIVAN.Common;
 using IXVIVAN.Common.Resource;
+using IXVIVAN.Common.WinForms;
 using MindFusion.Diagramming.WinForms;
 using IXVIVAN.MindWiki.Client;
 using IXVIVAN.MindWiki;

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using IXVIVAN.MindWiki.ContentEditor;
 using IXVIVAN.MindWiki.Editor;
 using IXVIVAN.Common.Document;
+using IXVIVAN.Common.Resource;
 
 namespace MindWikiClientLite
 {

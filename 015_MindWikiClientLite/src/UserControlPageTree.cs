@@ -1,3 +1,4 @@
+using IXVIVAN.Common;
 using IXVIVAN.MindMap;
 using IXVIVAN.MindWiki;
 using IXVIVAN.MindWiki.Control;

@@ -8,6 +8,11 @@ using IXVIVAN.Images.ClipArt;
 using IXVIVAN.MindWiki.Control;
 using IXVIVAN.MindWiki.Server;
 using IXVIVAN.MindWiki.Editor;
+using IXVIVAN.Common;
+using IXVIVAN.Common.Document;
+using IXVIVAN.Common.WinForms;
+using IXVIVAN.Common.Splash;
+using IXVIVAN.Common.Resource;
 
 namespace MindWikiClientLite
 {

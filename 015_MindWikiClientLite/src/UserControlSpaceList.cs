@@ -11,6 +11,8 @@ using IXVIVAN.MindWiki.Client.Control;
 using IXVIVAN.MindWiki.Client;
 using IXVIVAN.MindWiki.Event;
 using IXVIVAN.MindWiki.Client.Forms;
+using IXVIVAN.Common.Resource;
+using IXVIVAN.Common.Event;	
 #endregion yek:DiUsing
 
 namespace MindWikiClientLite

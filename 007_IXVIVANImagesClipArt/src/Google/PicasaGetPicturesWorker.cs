@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 
+using IXVIVAN.Common.Worker;
 using IXVIVAN.Common.Resource;
 
 using Google.GData.Client;

@@ -1,4 +1,5 @@
 using System;
+using IXVIVAN.Common.Action;
 using IXVIVAN.Images.ClipArt;
 
 namespace IXVIVAN.Images.Symbol.Action

@@ -1,6 +1,9 @@
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
+using IXVIVAN.Common.Xml;
+using IXVIVAN.Common.Http;
+using IXVIVAN.Common.Report;
 using IXVIVAN.Common.Worker;
 
 using IXVIVAN.MindWiki;

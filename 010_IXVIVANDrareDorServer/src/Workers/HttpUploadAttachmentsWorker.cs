@@ -7,6 +7,7 @@ using IXVIVAN.MindWiki.Server;
 using IXVIVAN.MindWiki.Server.Workers;
 using IXVIVAN.MindWiki;
 using IXVIVAN.Common.Http;
+using IXVIVAN.Common;
 using System.IO;
 
 namespace IXVIVAN.DrareDor.Server.Workers

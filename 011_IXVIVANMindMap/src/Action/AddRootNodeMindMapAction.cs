@@ -1,6 +1,7 @@
 using System;
 using MindFusion.Diagramming.WinForms;
 using IXVIVAN.Images;
+using IXVIVAN.Common.WinForms;
 
 namespace IXVIVAN.MindMap.Action
 {

@@ -1,4 +1,5 @@
 using System;
+using IXVIVAN.Common.Action;
 using IXVIVAN.Images;
 
 namespace IXVIVAN.MindMap.Action

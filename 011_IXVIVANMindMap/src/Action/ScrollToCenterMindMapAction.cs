@@ -3,6 +3,8 @@ using System.Windows.Forms;
 
 using MindFusion.Diagramming;
 
+using IXVIVAN.Common;
+using IXVIVAN.Logging;
 
 namespace IXVIVAN.MindMap.Action
 {

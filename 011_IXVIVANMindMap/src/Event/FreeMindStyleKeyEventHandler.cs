@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using IXVIVAN.Common.Document;
 using IXVIVAN.Images;
 using IXVIVAN.MindMap.Visitor;
 

@@ -7,6 +7,7 @@ using MindFusion.Diagramming;
 
 using IXVIVAN.Images;
 
+using IXVIVAN.Common.Action;
 using IXVIVAN.Common.Event;
 
 using IXVIVAN.MindMap.Action;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using IXVIVAN.Common.Visitor;
 using MindFusion.Diagramming;
 
 namespace IXVIVAN.MindMap.Visitor

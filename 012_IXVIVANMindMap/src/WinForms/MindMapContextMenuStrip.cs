@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
+using IXVIVAN.Common;
 using MindFusion.Diagramming;
 using MindFusion.Diagramming.WinForms;
 using IXVIVAN.MindMap;

@@ -2,6 +2,7 @@ using System;
 
 
 using System.Windows.Forms;
+using IXVIVAN.Common;
 using IXVIVAN.MindMap;
 
 namespace IXVIVAN.MindWiki.Action

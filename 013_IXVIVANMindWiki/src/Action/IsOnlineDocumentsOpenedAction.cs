@@ -1,4 +1,5 @@
 using System;
+using IXVIVAN.Common.Action;
 
 namespace IXVIVAN.MindWiki.Action
 {

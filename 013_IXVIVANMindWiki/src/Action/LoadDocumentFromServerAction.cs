@@ -2,6 +2,8 @@ namespace IXVIVAN.MindWiki.Action
 {
     using System;
 
+    using IXVIVAN.Common.Document;
+    using IXVIVAN.Common.Worker;
 
     public class LoadDocumentFromServerAction : DocumentFromServerAction
     {

@@ -3,6 +3,7 @@ namespace IXVIVAN.MindWiki.Action
     using System;
 
     using IXVIVAN.Common.Document;
+    using IXVIVAN.Common.Action;
 
     public class NewDocumentAction : IClientAction
     {

@@ -1,5 +1,6 @@
 using System;
 
+using IXVIVAN.Common.Action;
 using IXVIVAN.MindMap; 
 
 namespace IXVIVAN.MindWiki.Action

@@ -1,6 +1,8 @@
 using System;
 using System.Xml;
 
+using IXVIVAN.Logging;
+using IXVIVAN.Common;
 using IXVIVAN.Common.Xml;
 using IXVIVAN.Cryptography;
 

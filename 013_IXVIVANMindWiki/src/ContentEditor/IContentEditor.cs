@@ -1,3 +1,4 @@
+using IXVIVAN.Common.Document;
 using IXVIVAN.Logging;
 
 namespace IXVIVAN.MindWiki.ContentEditor

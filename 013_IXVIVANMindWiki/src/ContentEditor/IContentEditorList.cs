@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using IXVIVAN.Common.Document;
 using IXVIVAN.MindWiki.Editor;
 
 namespace IXVIVAN.MindWiki.ContentEditor

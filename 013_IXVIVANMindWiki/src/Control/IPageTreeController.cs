@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using IXVIVAN.MindWiki.Event;
+using IXVIVAN.Common.Event;
 
 namespace IXVIVAN.MindWiki.Control
 {

@@ -1,6 +1,7 @@
 using IXVIVAN.Common;
 using IXVIVAN.Common.Action;
 using IXVIVAN.Common.Factory;
+using IXVIVAN.Common.Event;
 using IXVIVAN.Common.Resource;
 using IXVIVAN.Logging;
 using IXVIVAN.MindWiki.Event;

@@ -1,3 +1,4 @@
+using IXVIVAN.Common.Resource;
 using IXVIVAN.Common;
 using IXVIVAN.Common.Document;
 using IXVIVAN.Logging;

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using IXVIVAN.Common;
+using IXVIVAN.Common.Action;
 
 namespace IXVIVAN.MindWiki.Forms
 {

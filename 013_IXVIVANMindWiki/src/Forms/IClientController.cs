@@ -1,5 +1,8 @@
 using System.Windows.Forms;
+using IXVIVAN.Common;
 using IXVIVAN.Common.Action;
+using IXVIVAN.Common.Event;
+using IXVIVAN.Common.Resource;
 using IXVIVAN.MindWiki.Event;
 using IXVIVAN.MindWiki.Editor;
 using IXVIVAN.MindWiki.ContentEditor;

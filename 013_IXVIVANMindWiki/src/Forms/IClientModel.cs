@@ -1,11 +1,15 @@
 using System.Windows.Forms;
+using IXVIVAN.Common;
+using IXVIVAN.Common.Action;
 using IXVIVAN.Common.Factory;
 using IXVIVAN.Common.Resource;
+using IXVIVAN.Common.Worker;
 using IXVIVAN.MindMap;
 using IXVIVAN.MindWiki.Editor;
 using IXVIVAN.MindWiki.Event;
 using IXVIVAN.MindWiki.ContentEditor;
 using SingleInstancing;
+using IXVIVAN.Common.TempPath;
 using IXVIVAN.Images;
 
 namespace IXVIVAN.MindWiki.Forms

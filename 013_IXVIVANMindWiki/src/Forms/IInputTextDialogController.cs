@@ -1,3 +1,4 @@
+using IXVIVAN.Common;
 
 namespace IXVIVAN.MindWiki.Forms
 {

@@ -1,4 +1,5 @@
 using IXVIVAN.Common;
+using IXVIVAN.Common.Action;
 
 namespace IXVIVAN.MindWiki.Forms
 {

@@ -1,5 +1,7 @@
 using System;
 using IXVIVAN.Common;
+using IXVIVAN.Common.Action;
+using IXVIVAN.Common.Resource;
 
 namespace IXVIVAN.MindWiki.Forms
 {

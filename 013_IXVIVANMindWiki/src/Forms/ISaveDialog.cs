@@ -1,5 +1,6 @@
 using System;
 using IXVIVAN.Common;
+using IXVIVAN.Common.Action;
 using IXVIVAN.MindWiki.Editor;
 
 namespace IXVIVAN.MindWiki.Forms

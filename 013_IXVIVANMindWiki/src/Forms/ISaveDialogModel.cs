@@ -1,3 +1,4 @@
+using IXVIVAN.Common;
 using IXVIVAN.MindWiki.Editor;
 
 namespace IXVIVAN.MindWiki.Forms

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using IXVIVAN.Common;
+using IXVIVAN.Common.Action;
 using IXVIVAN.MindWiki.Event;
 
 namespace IXVIVAN.MindWiki.Forms

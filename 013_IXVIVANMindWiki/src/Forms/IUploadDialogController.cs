@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using IXVIVAN.Common.Action;
 
 namespace IXVIVAN.MindWiki.Forms
 {

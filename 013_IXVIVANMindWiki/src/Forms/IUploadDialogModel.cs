@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using IXVIVAN.Common.Action;
 using IXVIVAN.MindWiki.Event;
 
 namespace IXVIVAN.MindWiki.Forms

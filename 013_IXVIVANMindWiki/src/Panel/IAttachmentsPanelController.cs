@@ -1,4 +1,8 @@
 using IXVIVAN.MindWiki.Forms;
+using IXVIVAN.Common;
+using IXVIVAN.Common.Action;
+using IXVIVAN.Common.Factory;
+using IXVIVAN.Common.Resource;
 using System.Windows.Forms;
 
 namespace IXVIVAN.MindWiki.Panel

@@ -1,3 +1,5 @@
+using IXVIVAN.Common;
+using IXVIVAN.Common.Action;
 using IXVIVAN.MindWiki.Forms;
 using IXVIVAN.MindWiki.Control;
 

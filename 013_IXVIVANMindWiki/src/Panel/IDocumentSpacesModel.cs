@@ -1,3 +1,4 @@
+using IXVIVAN.Common;
 using IXVIVAN.MindWiki.Forms;
 
 namespace IXVIVAN.MindWiki.Panel

@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using IXVIVAN.Common.Action;
 using IXVIVAN.MindWiki.Forms;
 
 namespace IXVIVAN.MindWiki.Panel

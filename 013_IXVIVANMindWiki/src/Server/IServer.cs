@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using IXVIVAN.Common;
 using IXVIVAN.Common.Action;
 using IXVIVAN.MindWiki.Editor;
 using IXVIVAN.MindWiki.ContentEditor;

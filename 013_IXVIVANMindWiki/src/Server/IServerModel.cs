@@ -3,6 +3,7 @@ using IXVIVAN.Common;
 using IXVIVAN.Common.Worker;
 using IXVIVAN.Common.Resource;
 using IXVIVAN.Logging;
+using IXVIVAN.Common.Event;
 using IXVIVAN.MindWiki.Event;
 
 namespace IXVIVAN.MindWiki.Server

@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using System.Text.RegularExpressions;
 
+using IXVIVAN.Common;
 using IXVIVAN.Common.Resource;
 using IXVIVAN.Logging;
 

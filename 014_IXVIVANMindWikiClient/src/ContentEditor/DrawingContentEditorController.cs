@@ -4,6 +4,7 @@ using System.Drawing;
 
 using IXVIVAN.Common.Action;
 using IXVIVAN.Common.Document;
+using IXVIVAN.Common.TempPath;
 using IXVIVAN.Drawing;
 
 using IXVIVAN.MindWiki.ContentEditor;

@@ -1,11 +1,15 @@
 using System;
 using System.Text;
 using IXVIVAN.MindWiki.ContentEditor;
+using IXVIVAN.Logging;
 using IXVIVAN.Common.Document;
 using IXVIVAN.MindWiki.Action;
 using IXVIVAN.MindWiki.Forms;
+using IXVIVAN.Common.Factory;
+using IXVIVAN.Common.Resource;
 using IXVIVAN.MindWiki.Server;
 using System.Windows.Forms;
+using IXVIVAN.Common.Action;
 
 namespace IXVIVAN.MindWiki.Client.ContentEditor
 {

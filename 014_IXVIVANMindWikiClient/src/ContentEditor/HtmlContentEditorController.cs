@@ -2,9 +2,11 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 
+using IXVIVAN.Common;
 using IXVIVAN.Common.Event;
 using IXVIVAN.Common.Action;
 using IXVIVAN.Common.Document;
+using IXVIVAN.Common.TempPath;
 using IXVIVAN.Html;
 using IXVIVAN.Html.Action;
 using IXVIVAN.MindMap.Action;

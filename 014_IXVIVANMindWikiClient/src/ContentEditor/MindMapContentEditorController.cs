@@ -5,6 +5,7 @@ using System.Drawing.Imaging;
 using IXVIVAN.Common.Action;
 using IXVIVAN.Common.Document;
 using IXVIVAN.Common.Event;
+using IXVIVAN.Common.TempPath;
 using IXVIVAN.Html;
 using IXVIVAN.Images;
 using IXVIVAN.Images.Symbol.Action;

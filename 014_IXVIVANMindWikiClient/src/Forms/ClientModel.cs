@@ -1,4 +1,8 @@
+using IXVIVAN.Logging;
+using IXVIVAN.Common;
 using IXVIVAN.Common.Factory;
+using IXVIVAN.Common.Document;
+using IXVIVAN.Common.TempPath;
 using IXVIVAN.Common.Resource;
 using IXVIVAN.MindWiki.Editor;
 using IXVIVAN.MindWiki.Server;

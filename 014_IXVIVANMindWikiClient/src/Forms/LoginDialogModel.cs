@@ -1,4 +1,7 @@
+using IXVIVAN.Logging;
 using IXVIVAN.Html;
+using IXVIVAN.Common;
+using IXVIVAN.Common.Action;
 using IXVIVAN.MindWiki.Forms;
 using IXVIVAN.MindWiki.Action;
 using IXVIVAN.MindWiki.Server;

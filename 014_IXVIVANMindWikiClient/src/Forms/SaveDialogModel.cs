@@ -1,3 +1,4 @@
+using IXVIVAN.Common;
 using IXVIVAN.MindWiki.Editor;
 using IXVIVAN.MindWiki.Event;
 using IXVIVAN.MindWiki.Server;

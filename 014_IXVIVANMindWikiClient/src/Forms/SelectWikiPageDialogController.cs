@@ -1,4 +1,7 @@
 using System;
+using IXVIVAN.Common;
+using IXVIVAN.Common.Factory;
+using IXVIVAN.Common.Resource;
 using IXVIVAN.MindWiki.Event;
 using IXVIVAN.MindWiki.Forms;
 using IXVIVAN.MindWiki.Server;

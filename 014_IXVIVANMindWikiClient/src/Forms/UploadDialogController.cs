@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using IXVIVAN.Common.WinForms;
 using IXVIVAN.MindWiki.Action;
 using IXVIVAN.MindWiki.Event;
 using IXVIVAN.MindWiki.Forms;

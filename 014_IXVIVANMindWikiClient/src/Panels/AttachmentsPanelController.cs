@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 
+using IXVIVAN.Common;
 using IXVIVAN.MindWiki.Action;
 using IXVIVAN.MindWiki.Server;
 using IXVIVAN.MindWiki.Panel;

@@ -1,6 +1,8 @@
 using System;
 using System.Windows.Forms;
 
+using IXVIVAN.Common;
+using IXVIVAN.Common.Action;
 using IXVIVAN.MindWiki.Action;
 using IXVIVAN.MindWiki.Server;
 using IXVIVAN.MindWiki.Panel;

@@ -1,7 +1,12 @@
+using IXVIVAN.Logging;
+using IXVIVAN.Common;
+using IXVIVAN.Common.Factory;
+using IXVIVAN.Common.Resource;
 using IXVIVAN.DrareDor;
 using System.Windows.Forms;
 using IXVIVAN.MindWiki.Panel;
 using IXVIVAN.MindWiki.Forms;
+using IXVIVAN.Common.Document;
 
 namespace IXVIVAN.MindWiki.Client.Panels {
     /// <summary>

@@ -4,6 +4,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
+using IXVIVAN.Common.Resource;
+using IXVIVAN.Common;
 using IXVIVAN.MindWiki.ContentEditor;
 using IXVIVAN.MindWiki.Editor;
 using IXVIVAN.MindWiki.Client.ContentEditor;

@@ -1,3 +1,4 @@
+using IXVIVAN.Common.Xml;
 using IXVIVAN.Common.Worker;
 using IXVIVAN.Common.Resource;
 

@@ -133,8 +133,8 @@ namespace IXVIVAN.MindMap.Visitor
 
             if (node.Attributes.GetNamedItem("X") != null)
             {
-                // Convert.ToSingle reads with the current culture, so "1.5" is read differently
-                // where a comma is the decimal separator.
+                // Read with the invariant culture, so "1.5" is read the same where a comma is the
+                // decimal separator.
                 mX = Convert.ToSingle(node.Attributes.GetNamedItem("X").Value, CultureInfo.InvariantCulture);
             }
 

@@ -12,6 +12,7 @@ using IXVIVAN.Logging;
 using IXVIVAN.MindMap;
 using IXVIVAN.MindMap.WinForms;
 using IXVIVAN.MindWiki;
+using IXVIVAN.MindWiki.Action;
 using IXVIVAN.MindWiki.Client;
 using IXVIVAN.MindWiki.ContentEditor;
 using IXVIVAN.MindWiki.Editor;
@@ -172,6 +173,55 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// A new document, as File > New makes it; called on the window's thread.
+        /// </summary>
+        public IEditor NewDocument()
+        {
+            Form.Controller.HandleAction(new NewDocumentAction());
+            return Form.ActiveEditor;
+        }
+
+        /// <summary>
+        /// Runs the action on the window's thread; each modal dialog it opens is handed to
+        /// onDialog every 100 ms until it closes. The answer comes after the tick, so that a dialog
+        /// opened by the answer (Browse opens FormSelectWikiPage) still gets ticks.
+        /// </summary>
+        public void RunWithDialogs(Action action, Action<System.Windows.Forms.Form> onDialog)
+        {
+            Run(delegate
+            {
+                using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer())
+                {
+                    timer.Interval = 100;
+                    timer.Tick += delegate
+                    {
+                        List<System.Windows.Forms.Form> dialogs = new List<System.Windows.Forms.Form>();
+                        foreach (System.Windows.Forms.Form form in Application.OpenForms)
+                        {
+                            if (form.Modal && form.Visible)
+                            {
+                                dialogs.Add(form);
+                            }
+                        }
+                        foreach (System.Windows.Forms.Form dialog in dialogs)
+                        {
+                            System.Windows.Forms.Form form = dialog;
+                            form.BeginInvoke(new MethodInvoker(delegate
+                            {
+                                if (!form.IsDisposed && form.Visible)
+                                {
+                                    onDialog(form);
+                                }
+                            }));
+                        }
+                    };
+                    timer.Start();
+                    action();
+                }
+            });
+        }
+
         private string CloseDialogs()
         {
             string names = "";
@@ -230,6 +280,11 @@ namespace Tests
                 }
             }
             return null;
+        }
+
+        public static T Find<T>(Control control, string name) where T : Control
+        {
+            return (T)control.Controls.Find(name, true)[0];
         }
 
         public static IContentEditor GetContentEditor(IEditor editor, ContentType type)

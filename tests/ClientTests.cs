@@ -31,18 +31,12 @@ namespace Tests
             Directory.Delete(m_folder, true);
         }
 
-        private IEditor NewDocument()
-        {
-            m_app.Form.Controller.HandleAction(new NewDocumentAction());
-            return m_app.Form.ActiveEditor;
-        }
-
         /// <summary>
         /// A new document with a topic "Plan" and the text "Notes", saved as name in the test folder.
         /// </summary>
         private IEditor SaveNewDocument(string name)
         {
-            IEditor editor = NewDocument();
+            IEditor editor = m_app.NewDocument();
             editor.Controller.HandleAction(new AddRootNodeMindMapAction("Plan", null));
             ClientAppFixture.GetHtmlControl(editor).SetHtml("<html><body><p>Notes</p></body></html>");
             editor.Model.RepositoryParams = new RepositoryParams(SaveLocation.Local);
@@ -79,7 +73,7 @@ namespace Tests
             m_app.Run(delegate
             {
                 IEditor saved = SaveNewDocument("open.mdk");
-                NewDocument();
+                m_app.NewDocument();
                 int count = m_app.Form.Editors.Count;
 
                 m_app.Form.Controller.HandleAction(new LoadDocumentFromFileAction(Path.Combine(m_folder, "open.mdk")));
@@ -94,7 +88,7 @@ namespace Tests
         {
             m_app.Run(delegate
             {
-                IEditor editor = NewDocument();
+                IEditor editor = m_app.NewDocument();
 
                 Assert.Equal(ActionResult.Success, editor.Controller.HandleAction(new AddRootNodeMindMapAction("Plan", null)));
                 Assert.Equal(new List<string> { "New Topic", "Plan" }, ClientAppFixture.GetTopicTexts(editor));
@@ -116,7 +110,7 @@ namespace Tests
         {
             m_app.Run(delegate
             {
-                IEditor editor = NewDocument();
+                IEditor editor = m_app.NewDocument();
                 editor.Controller.HandleAction(new AddRootNodeMindMapAction("Plan", null));
                 editor.Model.SelectedContentEditor = ClientAppFixture.GetContentEditor(editor, IXVIVAN.Common.Document.ContentType.Html);
 

@@ -43,55 +43,15 @@ namespace Tests
             Directory.Delete(m_folder, true);
         }
 
-        private IEditor NewDocument()
-        {
-            m_app.Form.Controller.HandleAction(new NewDocumentAction());
-            return m_app.Form.ActiveEditor;
-        }
-
-        /// <summary>
-        /// Runs the action on the window's thread; each modal dialog it opens is handed to
-        /// onDialog every 100 ms until it closes.
-        /// </summary>
-        private void RunWithDialogs(Action action, Action<Form> onDialog)
-        {
-            m_app.Run(delegate
-            {
-                using (Timer timer = new Timer())
-                {
-                    timer.Interval = 100;
-                    timer.Tick += delegate
-                    {
-                        List<Form> dialogs = new List<Form>();
-                        foreach (Form form in Application.OpenForms)
-                        {
-                            if (form.Modal && form.Visible)
-                            {
-                                dialogs.Add(form);
-                            }
-                        }
-                        dialogs.ForEach(onDialog);
-                    };
-                    timer.Start();
-                    action();
-                }
-            });
-        }
-
-        private static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
-
         /// <summary>
         /// FormSave: the Save to Disk tab with the given file name, then Save.
         /// </summary>
         private static void SaveToDisk(Form form, string fileName)
         {
-            TabControl tabs = Find<TabControl>(form, "tabControlMain");
+            TabControl tabs = ClientAppFixture.Find<TabControl>(form, "tabControlMain");
             tabs.SelectedTab = tabs.TabPages["tabPageToLocal"];
             ((ISaveDialog)form).FileName = fileName;
-            Find<Button>(form, "buttonSave").PerformClick();
+            ClientAppFixture.Find<Button>(form, "buttonSave").PerformClick();
         }
 
         [Fact]
@@ -100,9 +60,9 @@ namespace Tests
             string path = Path.Combine(m_folder, "plan.mdk");
             IEditor editor = null;
             ActionResult result = ActionResult.NotHandled;
-            RunWithDialogs(delegate
+            m_app.RunWithDialogs(delegate
             {
-                editor = NewDocument();
+                editor = m_app.NewDocument();
                 editor.Controller.HandleAction(new AddRootNodeMindMapAction("Plan", null));
                 result = m_app.Form.Controller.HandleAction(new SaveDocumentAction());
             }, delegate(Form form)
@@ -145,9 +105,9 @@ namespace Tests
             Console.SetOut(output);
             try
             {
-                RunWithDialogs(delegate
+                m_app.RunWithDialogs(delegate
                 {
-                    NewDocument();
+                    m_app.NewDocument();
                     result = m_app.Form.Controller.HandleAction(new SaveAsDocumentAction());
                 }, delegate(Form form)
                 {
@@ -158,7 +118,7 @@ namespace Tests
                     else
                     {
                         stayedOpen = true;
-                        Find<Button>(form, "buttonCancel").PerformClick();
+                        ClientAppFixture.Find<Button>(form, "buttonCancel").PerformClick();
                     }
                 });
             }
@@ -179,7 +139,7 @@ namespace Tests
             string path = Path.Combine(m_folder, "drawing.mdk");
             m_app.Run(delegate
             {
-                IEditor editor = NewDocument();
+                IEditor editor = m_app.NewDocument();
                 editor.Controller.CreateContentWithContentEditor(ContentType.Drawing);
                 DrawingControl drawing = ClientAppFixture.Find<DrawingControl>((Control)ClientAppFixture.GetContentEditor(editor, ContentType.Drawing));
                 drawing.AddEllipse(new Rectangle(10, 10, 60, 40));
@@ -220,8 +180,8 @@ namespace Tests
         {
             m_app.Run(delegate
             {
-                IEditor first = NewDocument();
-                IEditor second = NewDocument();
+                IEditor first = m_app.NewDocument();
+                IEditor second = m_app.NewDocument();
                 NumericUpDown zoom = ClientAppFixture.Find<NumericUpDown>(m_app.Form);
                 zoom.Value = 150;
 
@@ -249,9 +209,9 @@ namespace Tests
         {
             IEditor editor = null;
             bool offered = false;
-            RunWithDialogs(delegate
+            m_app.RunWithDialogs(delegate
             {
-                editor = NewDocument();
+                editor = m_app.NewDocument();
                 editor.Controller.HandleAction(new AddRootNodeMindMapAction("Unsaved", null));
                 Assert.True(editor.Model.IsDirty);
                 if (exit)
@@ -297,7 +257,7 @@ namespace Tests
             ImageFormat format = name.EndsWith(".png") ? ImageFormat.Png : ImageFormat.Jpeg;
             m_app.Run(delegate
             {
-                IEditor editor = NewDocument();
+                IEditor editor = m_app.NewDocument();
                 editor.Model.SelectedContentEditor = ClientAppFixture.GetContentEditor(editor, ContentType.Html);
 
                 Assert.Equal(ActionResult.Success, m_app.Form.Controller.HandleAction(new SaveToImageFileMindMapAction(path, format)));
@@ -321,9 +281,9 @@ namespace Tests
         public void PrintPreviewShowsThePageOfTheSelectedContent(ContentType type)
         {
             int ink = -1;
-            RunWithDialogs(delegate
+            m_app.RunWithDialogs(delegate
             {
-                IEditor editor = NewDocument();
+                IEditor editor = m_app.NewDocument();
                 ClientAppFixture.GetHtmlControl(editor).SetHtml("<html><body><p>Printed text</p></body></html>");
                 editor.Model.SelectedContentEditor = ClientAppFixture.GetContentEditor(editor, type);
 
@@ -349,7 +309,7 @@ namespace Tests
         {
             m_app.Run(delegate
             {
-                IEditor editor = NewDocument();
+                IEditor editor = m_app.NewDocument();
                 editor.Model.RepositoryParams = new RepositoryParams(SaveLocation.Local);
                 editor.Model.LocalFolder = m_folder;
                 editor.Model.FileName = "handed.mdk";

@@ -114,8 +114,7 @@ namespace Tests
         {
             return m_app.Run(delegate
             {
-                m_app.Form.Controller.HandleAction(new NewDocumentAction());
-                IEditor editor = m_app.Form.ActiveEditor;
+                IEditor editor = m_app.NewDocument();
                 editor.Controller.HandleAction(new AddRootNodeMindMapAction("Sun", null));
                 MindMapControl map = ClientAppFixture.Find<MindMapControl>((Control)ClientAppFixture.GetContentEditor(editor, ContentType.MindMap));
                 MindMapNode topic = null;
@@ -259,33 +258,19 @@ namespace Tests
         public void AboutShowsNameAndVersion()
         {
             List<string> texts = new List<string>();
-            m_app.Run(delegate
+            m_app.RunWithDialogs(delegate { m_app.Form.Controller.HandleAction(new ShowAboutDialogAction()); }, delegate(Form form)
             {
-                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-                timer.Interval = 200;
-                // Closed once shown (a close before the modal loop runs is lost), again on each
-                // tick until ShowDialog returns.
-                timer.Tick += delegate
+                if (form is FormAbout)
                 {
-                    foreach (Form form in Application.OpenForms)
+                    if (texts.Count == 0)
                     {
-                        if (form is FormAbout && form.Visible)
+                        foreach (Control control in form.Controls)
                         {
-                            if (texts.Count == 0)
-                            {
-                                foreach (Control control in form.Controls)
-                                {
-                                    texts.Add(control.Text);
-                                }
-                            }
-                            form.DialogResult = DialogResult.OK;
-                            return;
+                            texts.Add(control.Text);
                         }
                     }
-                };
-                timer.Start();
-                m_app.Form.Controller.HandleAction(new ShowAboutDialogAction());
-                timer.Dispose();
+                    form.DialogResult = DialogResult.OK;
+                }
             });
             Assert.Contains("MindWiki Client Lite", texts);
             Assert.Contains(ClientLauncher.AppVersion, texts);

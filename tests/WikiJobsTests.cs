@@ -101,48 +101,6 @@ namespace Tests
             return m_app.Form.DocumentSpaces.PageTree;
         }
 
-        private void RunWithDialogs(Action action, Action<Form> onDialog)
-        {
-            m_app.Run(delegate
-            {
-                using (Timer timer = new Timer())
-                {
-                    timer.Interval = 100;
-                    timer.Tick += delegate
-                    {
-                        List<Form> dialogs = new List<Form>();
-                        foreach (Form form in Application.OpenForms)
-                        {
-                            if (form.Modal && form.Visible)
-                            {
-                                dialogs.Add(form);
-                            }
-                        }
-                        // Answered after the tick, so that a dialog opened by the answer (Browse
-                        // opens FormSelectWikiPage) still gets ticks.
-                        foreach (Form dialog in dialogs)
-                        {
-                            Form form = dialog;
-                            form.BeginInvoke(new MethodInvoker(delegate
-                            {
-                                if (!form.IsDisposed && form.Visible)
-                                {
-                                    onDialog(form);
-                                }
-                            }));
-                        }
-                    };
-                    timer.Start();
-                    action();
-                }
-            });
-        }
-
-        private static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
-
         /// <summary>
         /// Answers an input dialog (FormInputText) with the text, a question box with Yes.
         /// </summary>
@@ -151,7 +109,7 @@ namespace Tests
             if (form is IInputTextDialog)
             {
                 ((IInputTextDialog)form).InputText = text;
-                Find<Button>(form, "buttonOK").PerformClick();
+                ClientAppFixture.Find<Button>(form, "buttonOK").PerformClick();
             }
             foreach (Control control in form.Controls)
             {
@@ -183,7 +141,7 @@ namespace Tests
         {
             IEditor editor = null;
             int step = 0;
-            RunWithDialogs(delegate
+            m_app.RunWithDialogs(delegate
             {
                 m_app.Form.Controller.HandleAction(new NewDocumentAction());
                 editor = m_app.Form.ActiveEditor;
@@ -197,7 +155,7 @@ namespace Tests
                 {
                     step = 2;
                     tree.SelectTreeNode(tree.FindTreeNode(null, chosen));
-                    Find<Button>(form, "buttonOK").PerformClick();
+                    ClientAppFixture.Find<Button>(form, "buttonOK").PerformClick();
                 }
                 else if (form is ISaveDialog && step == 0)
                 {
@@ -205,14 +163,14 @@ namespace Tests
                     ((ISaveDialog)form).PageTitle = title;
                     ((ISaveDialog)form).Tags = tags;
                     ((ISaveDialog)form).Overwrite = overwrite;
-                    Find<CheckBox>(form, "checkBoxIsPublic").Checked = category >= 0;
-                    Find<ComboBox>(form, "comboBoxDrareDorNeCategory").SelectedIndex = Math.Max(category, 0);
-                    Find<Button>(form, "buttonSelectWikiPage").PerformClick();
+                    ClientAppFixture.Find<CheckBox>(form, "checkBoxIsPublic").Checked = category >= 0;
+                    ClientAppFixture.Find<ComboBox>(form, "comboBoxDrareDorNeCategory").SelectedIndex = Math.Max(category, 0);
+                    ClientAppFixture.Find<Button>(form, "buttonSelectWikiPage").PerformClick();
                 }
                 else if (form is ISaveDialog && step == 2)
                 {
                     step = 3;
-                    Find<Button>(form, "buttonSave").PerformClick();
+                    ClientAppFixture.Find<Button>(form, "buttonSave").PerformClick();
                 }
             });
             Assert.Equal(3, step);
@@ -293,12 +251,12 @@ namespace Tests
             IPageTree tree = ShowDocumentSpaces();
             LogIn();
             string id = Guid.NewGuid().ToString("N");
-            RunWithDialogs(delegate
+            m_app.RunWithDialogs(delegate
             {
                 tree.SelectTreeNode(tree.FindTreeNode(null, m_home));
                 tree.Controller.AddChildPage();
             }, form => Answer(form, "A " + id));
-            RunWithDialogs(delegate
+            m_app.RunWithDialogs(delegate
             {
                 tree.SelectTreeNode(tree.FindTreeNode(null, m_home));
                 tree.Controller.AddChildPage();
@@ -306,7 +264,7 @@ namespace Tests
             PageInfo a = ChildOfHome("A " + id);
             PageInfo b = ChildOfHome("B " + id);
 
-            RunWithDialogs(delegate
+            m_app.RunWithDialogs(delegate
             {
                 tree.SelectTreeNode(tree.FindTreeNode(null, a.Id));
                 tree.Controller.RenamePage();
@@ -314,7 +272,7 @@ namespace Tests
             Assert.Equal("Renamed " + id, Read(a.Id).Title);
 
             // B dragged onto A, as UserControlPageTree hands the drop to the controller.
-            RunWithDialogs(delegate
+            m_app.RunWithDialogs(delegate
             {
                 TreeView view = ClientAppFixture.Find<TreeView>((Control)tree);
                 TreeNode target = (TreeNode)tree.FindTreeNode(null, a.Id);
@@ -335,7 +293,7 @@ namespace Tests
                 tree.ExpandTreeNode(parent);
                 tree.SelectTreeNode(tree.FindTreeNode(parent, b.Id));
             });
-            RunWithDialogs(delegate { tree.Controller.DeletePage(); }, form => Answer(form, null));
+            m_app.RunWithDialogs(delegate { tree.Controller.DeletePage(); }, form => Answer(form, null));
             Assert.Null(Read(b.Id));
             Assert.Null(m_app.Run(delegate { return tree.FindTreeNode(null, b.Id); }));
         }
@@ -411,7 +369,7 @@ namespace Tests
         {
             string title = "Refused " + Guid.NewGuid().ToString("N");
             int visits = 0;
-            RunWithDialogs(delegate
+            m_app.RunWithDialogs(delegate
             {
                 m_app.Form.Controller.HandleAction(new NewDocumentAction());
                 m_app.Form.Controller.HandleAction(new SaveDocumentAction());
@@ -429,11 +387,11 @@ namespace Tests
                         LogInHere();
                     }
                     ((ISaveDialog)form).PageTitle = title;
-                    Find<Button>(form, "buttonSave").PerformClick();
+                    ClientAppFixture.Find<Button>(form, "buttonSave").PerformClick();
                 }
                 else
                 {
-                    Find<Button>(form, "buttonCancel").PerformClick();
+                    ClientAppFixture.Find<Button>(form, "buttonCancel").PerformClick();
                 }
             });
 
@@ -449,7 +407,7 @@ namespace Tests
             LogIn();
             string title = "Tagged " + Guid.NewGuid().ToString("N");
             IEditor editor = SaveNewDocumentToServer(title, "one", -1);
-            RunWithDialogs(delegate
+            m_app.RunWithDialogs(delegate
             {
                 m_app.Form.Controller.HandleAction(new EditTagsAction());
             }, form => Answer(form, "one two"));
@@ -478,24 +436,24 @@ namespace Tests
             PageInfo page = ChildOfHome(title);
             Assert.Equal(DrareDorConstants.StatusNotShared, page.Status);
 
-            RunWithDialogs(delegate
+            m_app.RunWithDialogs(delegate
             {
                 m_app.Form.Controller.HandleAction(new ShareDraredorDocumentAction(editor.Model.PageInfo));
             }, delegate(Form form)
             {
-                Find<ComboBox>(form, "comboBoxCategory").SelectedIndex = 3;
-                Find<Button>(form, "buttonOk").PerformClick();
+                ClientAppFixture.Find<ComboBox>(form, "comboBoxCategory").SelectedIndex = 3;
+                ClientAppFixture.Find<Button>(form, "buttonOk").PerformClick();
             });
             Assert.Equal(DrareDorConstants.StatusShared, ChildOfHome(title).Status);
 
             string mandkey = null;
-            RunWithDialogs(delegate
+            m_app.RunWithDialogs(delegate
             {
                 m_app.Form.Controller.HandleAction(new EmbedDraredorDocumentAction(editor, editor.Model.PageInfo));
             }, delegate(Form form)
             {
-                mandkey = Find<TextBox>(form, "textBoxMandkey").Text;
-                Find<Button>(form, "buttonClose").PerformClick();
+                mandkey = ClientAppFixture.Find<TextBox>(form, "textBoxMandkey").Text;
+                ClientAppFixture.Find<Button>(form, "buttonClose").PerformClick();
             });
             m_app.Run(delegate
             {

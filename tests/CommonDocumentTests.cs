@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Xml;
+using ICSharpCode.SharpZipLib.Zip;
 using IXVIVAN.Common;
 using IXVIVAN.Common.Document;
 using IXVIVAN.Common.TempPath;
@@ -85,6 +86,32 @@ namespace Tests
             Assert.Equal(ViewType.None, loaded.Views[0].Type);
             Assert.Equal(new[] { "pic.png" }, loaded.Attachments.ToArray());
             Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(openFolder + "\\" + DocumentFile.ATTACHMENTS_PATH + "\\pic.png"));
+        }
+
+        // Zip tools also store a folder as an entry of its own, e.g. "attachments/".
+        [Fact]
+        public void MdkWithAFolderEntryOpens()
+        {
+            string saveFolder = NewFolder("save");
+            DocumentInfo doc = new DocumentInfo();
+            ContentInfo map = AddContent(doc, ContentType.MindMap, ".mw", "<map/>", saveFolder);
+            Assert.True(DocumentFile.Save(saveFolder, doc));
+            using (ZipOutputStream zos = new ZipOutputStream(File.Create(saveFolder + "\\doc.mdk")))
+            {
+                foreach (string name in new[] { DocumentFile.ATTACHMENTS_PATH + "/", DocumentFile.FILENAME, map.FileName })
+                {
+                    zos.PutNextEntry(new ZipEntry(name));
+                    if (!name.EndsWith("/"))
+                    {
+                        byte[] bytes = File.ReadAllBytes(saveFolder + "\\" + name);
+                        zos.Write(bytes, 0, bytes.Length);
+                    }
+                }
+            }
+
+            string openFolder = NewFolder("open");
+            Assert.True(MWXFile.LoadTo(m_logger, openFolder, new DocumentInfo(), saveFolder + "\\doc.mdk"));
+            Assert.Equal("<map/>", File.ReadAllText(openFolder + "\\" + map.FileName));
         }
 
         // The names callers give a type are written as one name, so any of them reads back.

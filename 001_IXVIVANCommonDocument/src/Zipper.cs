@@ -51,6 +51,7 @@ namespace IXVIVAN.Common.Document
 			{
 
 				m_logger.Error(e.Message);
+				throw;
 			}
 		}
 
@@ -74,6 +75,11 @@ namespace IXVIVAN.Common.Document
 				Directory.CreateDirectory(path);
 			}
 
+			if (file.EndsWith("\\") || file.EndsWith("/"))
+			{
+				return;
+			}
+
 			try
 			{
 				using (FileStream fs = File.Create(file))
@@ -91,6 +97,7 @@ namespace IXVIVAN.Common.Document
 			catch (IOException e)
 			{
 				m_logger.Error(e.Message);
+				throw;
 			}
 		}
 
@@ -180,7 +187,15 @@ namespace IXVIVAN.Common.Document
 								break;
 							}
 
-							this.ZipToFile(zis, path + "\\" + entry.Name);
+							string target = path + "\\" + entry.Name;
+
+							if (Path.IsPathRooted(entry.Name) || !Path.GetFullPath(target).StartsWith(Path.GetFullPath(path + "\\"), StringComparison.OrdinalIgnoreCase))
+							{
+								m_logger.Error("invalid entry name: " + entry.Name);
+								return false;
+							}
+
+							this.ZipToFile(zis, target);
 						}
 					}
 				}

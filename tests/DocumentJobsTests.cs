@@ -142,10 +142,17 @@ namespace Tests
                 IEditor editor = m_app.NewDocument();
                 editor.Controller.CreateContentWithContentEditor(ContentType.Drawing);
                 DrawingControl drawing = ClientAppFixture.Find<DrawingControl>((Control)ClientAppFixture.GetContentEditor(editor, ContentType.Drawing));
-                drawing.AddEllipse(new Rectangle(10, 10, 60, 40));
                 editor.Model.RepositoryParams = new RepositoryParams(SaveLocation.Local);
                 editor.Model.LocalFolder = m_folder;
                 editor.Model.FileName = "drawing.mdk";
+                // A pen click alone draws a dot, and the dot still saves
+                PictureBox box = ClientAppFixture.Find<PictureBox>(drawing);
+                foreach (string method in new[] { "OnMouseDown", "OnMouseUp" })
+                {
+                    typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 20, 20, 0) });
+                }
+                Assert.Equal(ActionResult.Success, editor.Controller.HandleAction(new SaveDocumentAction()));
+                drawing.AddEllipse(new Rectangle(10, 10, 60, 40));
                 Assert.Equal(ActionResult.Success, editor.Controller.HandleAction(new SaveDocumentAction()));
                 editor.Close();
             });

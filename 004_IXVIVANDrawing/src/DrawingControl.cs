@@ -239,7 +239,7 @@ namespace IXVIVAN.Drawing
             GraphicsPath path = new GraphicsPath();
             path.AddRectangle(bounds);
 
-            CustomShape shape = new CustomShape(filename, bounds);
+            CustomShape shape = new CustomShape(filename, CheckRectangle(bounds));
             shape.Logger = m_logger;
             m_paths.Add(shape);
 
@@ -300,8 +300,8 @@ namespace IXVIVAN.Drawing
         {
             int xx = (int)m_boundsPath.GetBounds().X;
             int yy = (int)m_boundsPath.GetBounds().Y;
-            int width = (int)m_boundsPath.GetBounds().Width;
-            int height = (int)m_boundsPath.GetBounds().Height;
+            int width = Math.Max(1, (int)m_boundsPath.GetBounds().Width);
+            int height = Math.Max(1, (int)m_boundsPath.GetBounds().Height);
 
             Bitmap bmp = new Bitmap(width, height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
             Graphics g = Graphics.FromImage(bmp);
@@ -339,8 +339,8 @@ namespace IXVIVAN.Drawing
             // Bounds are truncated to whole pixels, so fractional edges may be cut off.
             int xx = (int)m_boundsPath.GetBounds().X;
             int yy = (int)m_boundsPath.GetBounds().Y;
-            int width = (int)m_boundsPath.GetBounds().Width;
-            int height = (int)m_boundsPath.GetBounds().Height;
+            int width = Math.Max(1, (int)m_boundsPath.GetBounds().Width);
+            int height = Math.Max(1, (int)m_boundsPath.GetBounds().Height);
 
             using (FileStream fs = new FileStream(filename, FileMode.Create, FileAccess.Write))
             {

@@ -118,9 +118,8 @@ namespace IXVIVAN.Images.Symbol
             {
                 if (ai.Id.StartsWith("--") && ai.Id.EndsWith("=="))
                 {
-                    // The version is cut from the Title, while the length comes from the Id, so a
-                    // Title shorter than the Id throws here.
-                    version = ai.Title.Substring(2, ai.Id.Length - 4);
+                    // The version is cut from the Id, between the leading "--" and the trailing "==".
+                    version = ai.Id.Substring(2, ai.Id.Length - 4);
                     Logger.Debug("symbol version: " + version);
                 }
                 if (ai.Id == "symbols")
@@ -128,9 +127,9 @@ namespace IXVIVAN.Images.Symbol
                     albumToSearch = ai;
                 }
             }
-            // The load goes on when either the album or the version is found, so albumToSearch can
-            // still be null below.
-            if (albumToSearch == null && String.IsNullOrEmpty(version))
+            // The load goes on only when the symbols album is found, so albumToSearch is not null
+            // below.
+            if (albumToSearch == null)
             {
                 Logger.Fatal("can't found symbols");
                 return;

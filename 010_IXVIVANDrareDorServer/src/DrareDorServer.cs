@@ -489,7 +489,7 @@ namespace IXVIVAN.DrareDor.Server
 
             if (wm.ResultState == WorkerResultState.Ok)
             {
-                // Read from this call's own manager, unlike the tag, mandkey and wrid handlers
+                // Read from this call's own manager, like the tag, mandkey and wrid handlers
                 // below.
                 action.DraredorPage = wm.WorkerParams.GetParam(DrareDorConstants.KeyDraredorPage) as DraredorPageInfo;                
                 return ActionResult.RESULT_COMPLETE;
@@ -559,9 +559,8 @@ namespace IXVIVAN.DrareDor.Server
 
             if (wm.ResultState == WorkerResultState.Ok)
             {
-                // The tags are read from the model's shared WorkerManager, not from the local wm
-                // that ran the worker.
-                action.Tags = Model.WorkerManager.WorkerParams.GetParam(ServerConstants.KeyTags) as String;                
+                // The tags are read from the local wm that ran the worker.
+                action.Tags = wm.WorkerParams.GetParam(ServerConstants.KeyTags) as String;                
                 return ActionResult.RESULT_COMPLETE;
             }
             return ActionResult.RESULT_ERROR;
@@ -586,7 +585,7 @@ namespace IXVIVAN.DrareDor.Server
                 // The current tags are removed by name before the new ones are added, so the page
                 // ends with only action.Tags. The same manager is reused for each stage, with a
                 // fresh login worker queued every time.
-                String oldTags = Model.WorkerManager.WorkerParams.GetParam(ServerConstants.KeyTags) as String;
+                String oldTags = wm.WorkerParams.GetParam(ServerConstants.KeyTags) as String;
                 
                 if (oldTags.Length > 0)
                 {
@@ -627,7 +626,7 @@ namespace IXVIVAN.DrareDor.Server
 
             if (wm.ResultState == WorkerResultState.Ok)
             {
-                action.Mandkey = Model.WorkerManager.WorkerParams.GetParam(DrareDorConstants.KeyMandkey) as String;                
+                action.Mandkey = wm.WorkerParams.GetParam(DrareDorConstants.KeyMandkey) as String;                
                 return ActionResult.RESULT_COMPLETE;
             }
             return ActionResult.RESULT_ERROR;
@@ -651,7 +650,7 @@ namespace IXVIVAN.DrareDor.Server
             {
                 // Convert.ToInt32 gives 0 for a null param and throws if the value can't be
                 // converted.
-                action.Wrid = Convert.ToInt32(Model.WorkerManager.WorkerParams.GetParam(DrareDorConstants.KeyDraredorWrid));
+                action.Wrid = Convert.ToInt32(wm.WorkerParams.GetParam(DrareDorConstants.KeyDraredorWrid));
                 return ActionResult.RESULT_COMPLETE;
             }
             return ActionResult.RESULT_ERROR;

@@ -104,6 +104,10 @@ namespace Tests
             Key(Keys.F2);
             m_host.Control.InputBox.Text = "A2";
             Raise((Control)m_host.Control.InputBox, "OnKeyDown", new KeyEventArgs(Keys.Return));
+            // X and V cut and paste only with Control
+            Key(Keys.X);
+            Key(Keys.V);
+            Assert.Equal("New Topic(A2,B)", MindMapHost.Tree(root));
             Key(Keys.Delete);
             Assert.Equal("New Topic(B)", MindMapHost.Tree(root));
         }

@@ -81,18 +81,24 @@ namespace IXVIVAN.MindMap.Event
                     m_controller.DeleteSelectedItems();
                     e.SuppressKeyPress = true;
                     break;
-                // C, V and X act without checking for Control.
+                // C acts without checking for Control.
                 case Keys.C:
                     m_controller.CopyToClipboard();
                     e.SuppressKeyPress = true;
                     break;
                 case Keys.V:
-                    m_controller.PasteFromClipboard();
-                    e.SuppressKeyPress = true;
+                    if (e.Control == true)
+                    {
+                        m_controller.PasteFromClipboard();
+                        e.SuppressKeyPress = true;
+                    }
                     break;
                 case Keys.X:
-                    m_controller.CutToClipboard();
-                    e.SuppressKeyPress = true;
+                    if (e.Control == true)
+                    {
+                        m_controller.CutToClipboard();
+                        e.SuppressKeyPress = true;
+                    }
                     break;
                 // Space returns handled but does not suppress the key press.
                 case Keys.Space:

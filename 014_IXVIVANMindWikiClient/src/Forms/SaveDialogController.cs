@@ -21,6 +21,15 @@ namespace IXVIVAN.MindWiki.Client.Forms
             // The server model holds this handler, so every login or logout refreshes the dialog
             // through CheckOnline.
             Singleton<MindWiki.Server.ServerManager>.Instance.Server.Model.LastLoginConnectionChanged += new EventHandler(OnLastLoginConnectionChanged);
+
+            Form form = dialog as Form;
+            if (form != null)
+                form.FormClosed += new FormClosedEventHandler(OnDialogFormClosed);
+        }
+
+        private void OnDialogFormClosed(object sender, FormClosedEventArgs e)
+        {
+            Singleton<MindWiki.Server.ServerManager>.Instance.Server.Model.LastLoginConnectionChanged -= new EventHandler(OnLastLoginConnectionChanged);
         }
 
         public ISaveDialog SaveDialog
@@ -151,8 +160,8 @@ namespace IXVIVAN.MindWiki.Client.Forms
             m_dialog.Close();
 
             // Removing a delegate built from the same instance method matches the one added in the
-            // constructor, so the dialog stops reacting to login changes. This only runs on a
-            // successful save; other ways of closing leave the handler attached.
+            // constructor, so the dialog stops reacting to login changes. Other ways of closing
+            // detach the handler when the form closes.
             Singleton<MindWiki.Server.ServerManager>.Instance.Server.Model.LastLoginConnectionChanged -= new EventHandler(OnLastLoginConnectionChanged);
         }
 

@@ -27,8 +27,8 @@ namespace IXVIVAN.MindWiki.Client.Panels
             m_model = model;
 
             IServer server = ServerManager.Instance.Server;
-            // With no server at construction, no handler is attached; OnDisposed still reads the
-            // server and would fail if it is still null.
+            // With no server at construction, no handler is attached; OnDisposed skips removal
+            // while the server is null.
             if(server != null)
             {
                 server.Model.LastLoginConnectionChanged += new EventHandler(OnLastLoginConnectionChanged);
@@ -77,7 +77,7 @@ namespace IXVIVAN.MindWiki.Client.Panels
 
             m_view.SetUI();
 
-            bool bSuccess = ServerManager.Instance.Server.Model.IsOnline;
+            bool bSuccess = ServerManager.Instance.Server != null && ServerManager.Instance.Server.Model.IsOnline;
             if (bSuccess)
             {
                 SpaceInfo space = new SpaceInfo();
@@ -94,7 +94,10 @@ namespace IXVIVAN.MindWiki.Client.Panels
             IServer server = ServerManager.Instance.Server;
             // A new delegate over the same method and target removes the handler attached in the
             // constructor.
-            server.Model.LastLoginConnectionChanged -= new EventHandler(OnLastLoginConnectionChanged);
+            if (server != null)
+            {
+                server.Model.LastLoginConnectionChanged -= new EventHandler(OnLastLoginConnectionChanged);
+            }
         }
     }
 }

@@ -419,8 +419,21 @@ namespace Tests
                 GetTagsAction tags = new GetTagsAction(page);
                 m_server.HandleAction(tags);
                 Assert.Equal("one two", tags.Tags);
-                m_app.Form.Controller.HandleAction(new CloseDocumentAction());
             });
+
+            // Logged out, Save warns and stores nothing
+            List<string> captions = new List<string>();
+            m_app.RunWithDialogs(delegate
+            {
+                m_server.Model.LastLoginConnection = null;
+                Assert.NotEqual(ActionResult.Success, m_app.Form.Controller.HandleAction(new SaveDocumentAction()));
+            }, delegate(Form form)
+            {
+                captions.Add(form.Text);
+                form.Close();
+            });
+            Assert.Contains(m_app.Form.Model.ResourceProvider.GetString("LABEL_WARN"), captions);
+            m_app.Run(delegate { m_app.Form.Controller.HandleAction(new CloseDocumentAction()); });
         }
 
         /// <summary>

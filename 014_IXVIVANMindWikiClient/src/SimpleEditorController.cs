@@ -95,7 +95,8 @@ namespace IXVIVAN.MindWiki.Client
 
 		private EditorActionResult SaveDocumentToServer()
 		{
-			if (Singleton<ServerManager>.Instance.Server.Model.LastLoginConnection.User == null)
+			if (Singleton<ServerManager>.Instance.Server.Model.LastLoginConnection == null
+				|| Singleton<ServerManager>.Instance.Server.Model.LastLoginConnection.User == null)
 			{
 				Model.Client.MessageDialog.ShowWarn(Model.ResourceProvider.GetString("MSG_LOGIN_FIRST"));
 				return EditorActionResult.Cancelled;
@@ -559,20 +560,18 @@ namespace IXVIVAN.MindWiki.Client
 		}
 
 		/// <summary>
-		/// Failures are reported only by a message box and nothing is returned, so callers carry on
-		/// the same either way.
+		/// Failures throw an EditorException, so callers stop the save and report the error.
 		/// </summary>
 		private void SaveMWXFile()
 		{
 			if (!SaveContents())
 			{
-				MessageBox.Show("Can't save content");
-				return;
+				throw new EditorException("Can't save content");
 			}
 
 			if (!MWXFile.SaveFrom(Logger, Model.TempPath, Model.Document, Model.TempPath + "\\" + Model.FileName))
 			{
-				MessageBox.Show("Can't save document file");
+				throw new EditorException("Can't save document file");
 			}
 		}
 

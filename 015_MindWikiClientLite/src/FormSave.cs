@@ -645,8 +645,8 @@ namespace MindWikiClientLite
         {
             // カテゴリ選択コンボボックスの表示/非表示を切り替え
             labelDrareDorNeCategory.Visible = checkBoxIsPublic.Checked;
-            // The combo follows the label, so both are always shown or hidden together.
-            comboBoxDrareDorNeCategory.Visible = labelDrareDorNeCategory.Visible;
+            // The combo follows the check state, so both are always shown or hidden together.
+            comboBoxDrareDorNeCategory.Visible = checkBoxIsPublic.Checked;
         }
 
         /// <summary>

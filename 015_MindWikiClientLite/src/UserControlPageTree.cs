@@ -897,12 +897,20 @@ namespace MindWikiClientLite
 				try
 				{
 					// The move adds a new node under the destination and then removes the source.
-					// Only Text and Tag are copied, so the source's children and icon keys do not
-					// come along. Only MissingMethodException is caught; any other exception
+					// Text, Tag and icon keys are copied, and the source's children are moved over.
+					// Only MissingMethodException is caught; any other exception
 					// reaches the caller.
 					System.Windows.Forms.TreeNode temp = new System.Windows.Forms.TreeNode();
 					temp.Text = sourceTreeNode.Text;
 					temp.Tag = sourceTreeNode.Tag;
+					temp.ImageKey = sourceTreeNode.ImageKey;
+					temp.SelectedImageKey = sourceTreeNode.SelectedImageKey;
+					while (sourceTreeNode.Nodes.Count > 0)
+					{
+						System.Windows.Forms.TreeNode child = sourceTreeNode.Nodes[0];
+						child.Remove();
+						temp.Nodes.Add(child);
+					}
 					destinationTreeNode.Nodes.Add(temp);
 					sourceTreeNode.Remove();
 				}

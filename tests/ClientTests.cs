@@ -12,7 +12,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The client's jobs (issue 7) through the controllers as the main window joins them.
+    /// The client's jobs through the controllers as the main window joins them.
     /// </summary>
     public class ClientTests : IClassFixture<ClientAppFixture>, IDisposable
     {

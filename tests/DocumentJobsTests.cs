@@ -23,7 +23,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The document jobs of the File menu (issue 9) through FormMain and its controllers. Dialogs
+    /// The document jobs of the File menu through FormMain and its controllers. Dialogs
     /// the jobs open are answered from a timer on the window's thread.
     /// </summary>
     public class DocumentJobsTests : IClassFixture<ClientAppFixture>, IDisposable

@@ -28,7 +28,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The picture panels, Help and About (issue 12) through the main window. The dictionary, the
+    /// The picture panels, Help and About through the main window. The dictionary, the
     /// ad and licence pings and the report board go to remote hosts and are left to the manual
     /// check; the report's file sender is tested in MindWikiTests.
     /// </summary>

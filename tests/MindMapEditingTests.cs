@@ -26,7 +26,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Editing a map and the document's HTML text as the running program does it (issue 10): keys
+    /// Editing a map and the document's HTML text as the running program does it: keys
     /// and mouse on the map view, zoom, images, symbols, node properties, map to text, HTML styles.
     /// </summary>
     public class MindMapEditingTests : IDisposable

@@ -195,7 +195,7 @@ namespace Tests
 
     /// <summary>
     /// The mind-map jobs without the main window, through the editor's controllers as the program
-    /// joins them (issue 4).
+    /// joins them.
     /// </summary>
     public class MindMapTests : IDisposable
     {

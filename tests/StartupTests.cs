@@ -13,7 +13,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The program's start (issue 8): FormMain built and shown the way ClientLauncher does it.
+    /// The program's start: FormMain built and shown the way ClientLauncher does it.
     /// </summary>
     public class StartupTests : IClassFixture<ClientAppFixture>
     {

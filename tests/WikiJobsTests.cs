@@ -25,7 +25,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The wiki jobs of the running program (issue 11): FormMain with its controllers and the
+    /// The wiki jobs of the running program: FormMain with its controllers and the
     /// DrareDorServer joined as ClientController joins it, the default server of the server config
     /// pointed at the replacement server. Dialogs are answered from a timer on the window's thread.
     /// </summary>

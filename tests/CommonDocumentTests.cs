@@ -11,7 +11,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// 001 document package (.mdk) and 002 temp folders, with paths joined by "\\" as the client
+    /// The document package (.mdk) and the temp folders, with paths joined by "\\" as the client
     /// joins them (MONO_IOMAP=all).
     /// </summary>
     public class CommonDocumentTests : IDisposable

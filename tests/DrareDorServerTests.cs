@@ -14,7 +14,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The wiki jobs through 010's DrareDorServer as the program joins it, against the replacement
+    /// The wiki jobs through DrareDorServer as the program joins it, against the replacement
     /// server on a free loopback port.
     /// </summary>
     public class DrareDorServerTests : IClassFixture<DraredorServerFixture>, IDisposable

@@ -17,7 +17,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// 008 symbols from the program's Symbols folder and 007 clip-art albums through the GData
+    /// Symbols from the program's Symbols folder and clip-art albums through the GData
     /// stand-in's local album folder.
     /// </summary>
     public class ImagesTests : IDisposable

@@ -16,9 +16,9 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// 013's jobs that run without the main window: the config, the server registry, issue reports,
-    /// the string table and the single-instance hand-over ($[KEY] expansion in windows:
-    /// CommonFrameworkTests).
+    /// The MindWiki library's jobs that run without the main window: the config, the server
+    /// registry, issue reports, the string table and the single-instance hand-over ($[KEY]
+    /// expansion in windows: CommonFrameworkTests).
     /// </summary>
     public class MindWikiTests : IDisposable
     {

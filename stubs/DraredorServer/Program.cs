@@ -3,7 +3,7 @@
 //   POST /rpc/soap-axis/mandkiservice-v1   SOAP 1.1 RPC/encoded (Soap.cs)
 //   POST /rpc/attachments/upload.action     multipart upload (token, file_N, comment_N)
 //   GET  /rpc/attachments/download.action   pageId, filename, token
-//   GET  /images/search?q=&start=           picture search page for 007 GoogleImageSearchService
+//   GET  /images/search?q=&start=           picture search page for GoogleImageSearchService
 //   GET  /images/file/<pageId>/<name>       the pictures that page lists
 // Start: mono DraredorServer.exe <port>  (listens on http://127.0.0.1:<port>/; user demo, password demo)
 using System;

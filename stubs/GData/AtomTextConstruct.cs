@@ -1,5 +1,5 @@
 // Stand-in for Google.GData.Client.AtomTextConstruct of the Google Data (GData) library (not
-// served by any registry): the title of a feed entry, read by 007 as Title.Text.
+// served by any registry): the title of a feed entry, read by the clip-art workers as Title.Text.
 namespace Google.GData.Client
 {
     public class AtomTextConstruct

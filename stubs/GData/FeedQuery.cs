@@ -1,5 +1,5 @@
 // Stand-in for Google.GData.Client.FeedQuery of the Google Data (GData) library, which no package
-// registry serves and whose Picasa Web Albums service no longer exists. 007's Picasa workers set
+// registry serves and whose Picasa Web Albums service no longer exists. The Picasa workers set
 // the query address through it; see PicasaService.cs for how the stand-in answers queries.
 using System;
 

@@ -1,5 +1,5 @@
 // Stand-in for Google.GData.Extensions.MediaRss.MediaGroup of the Google Data (GData) library (not
-// served by any registry): 007 reads PicasaEntry.Media.Thumbnails.
+// served by any registry): the clip-art workers read PicasaEntry.Media.Thumbnails.
 namespace Google.GData.Extensions.MediaRss
 {
     public class MediaGroup

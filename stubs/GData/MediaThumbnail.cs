@@ -1,5 +1,6 @@
 // Stand-in for Google.GData.Extensions.MediaRss.MediaThumbnail of the Google Data (GData) library
-// (not served by any registry): 007 reads its "url" and "width" attributes as strings.
+// (not served by any registry): the clip-art workers read its "url" and "width" attributes as
+// strings.
 using System.Collections;
 
 namespace Google.GData.Extensions.MediaRss

@@ -1,5 +1,6 @@
 // Stand-in for the media address element of a Google Data (GData) photo entry (library not served
-// by any registry): 007 reads PicasaEntry.MediaUri.Content as the full-size image download address.
+// by any registry): the clip-art workers read PicasaEntry.MediaUri.Content as the full-size image
+// download address.
 namespace Google.GData.Extensions
 {
     public class MediaUri

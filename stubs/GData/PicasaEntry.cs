@@ -1,6 +1,6 @@
 // Stand-in for Google.GData.Photos.PicasaEntry of the Google Data (GData) library (not served by any
 // registry): one album (Title, FeedUri of its photos) or one photo (Title, MediaUri.Content,
-// Media.Thumbnails), as 007 reads them.
+// Media.Thumbnails), as the clip-art workers read them.
 using Google.GData.Client;
 using Google.GData.Extensions;
 using Google.GData.Extensions.MediaRss;

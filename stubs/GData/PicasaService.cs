@@ -1,6 +1,6 @@
 // Stand-in for Google.GData.Photos.PicasaService of the Google Data (GData) library, which no
 // package registry serves; the Picasa Web Albums service and its Google sign-in it talked to no
-// longer exist. So that 007's clip-art service still lists real albums and pictures, this
+// longer exist. So that the clip-art service still lists real albums and pictures, this
 // stand-in serves them from a local folder named by the environment variable PICASA_ALBUMS_FOLDER:
 // each sub-folder is an album (its name is the album title), each image file in it a photo (its
 // file name is the photo title; media and thumbnail addresses are file:// URIs, so WebClient

@@ -1,5 +1,5 @@
 // Stand-in for Planet.Utility.Ini.CIni, an outside INI file library that no package registry
-// serves. 001 PageMetaFile reads and writes "__Page__.properties" through it; only the members it
+// serves. PageMetaFile reads and writes "__Page__.properties" through it; only the members it
 // calls are here: a plain Windows INI reader/writer ("[Section]" lines and "key=value" lines).
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,8 @@
-// Stands in for MindFusion.Diagramming (commercial, served by no registry; 011/012 draw and edit the
-// mind map through it). Written from the calls in 011/012/014: a document of nodes and links in
-// millimetres with ordered Nodes, Links and Items (Items order = z-order), Dirty, selection,
-// undo, the events the mind-map controller handles, measuring, images and a plain XML file.
+// Stands in for MindFusion.Diagramming (commercial, served by no registry; IXVIVAN.MindMap draws
+// and edits the mind map through it). Written from the calls in IXVIVAN.MindMap and
+// IXVIVAN.MindWiki.Client: a document of nodes and links in millimetres with ordered Nodes, Links
+// and Items (Items order = z-order), Dirty, selection, undo, the events the mind-map controller
+// handles, measuring, images and a plain XML file.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,5 +1,5 @@
 // Stands in for MindFusion.Diagramming (commercial, served by no registry): the enumerations that
-// 011/012 name, with only the values they use. Most are stored and not acted upon.
+// IXVIVAN.MindMap names, with only the values they use. Most are stored and not acted upon.
 namespace MindFusion.Diagramming
 {
 	public enum HandlesStyle

@@ -1,5 +1,5 @@
 // Stands in for MindFusion.Drawing (part of the commercial MindFusion.Diagramming for WinForms,
-// which no package registry serves). Written from the calls in 011/012: items draw themselves
+// which no package registry serves). Written from the calls in IXVIVAN.MindMap: items draw themselves
 // through IGraphics in document millimetres. No type here may be named Brush (MindMapConstants
 // imports System.Drawing and MindFusion.Drawing together).
 using System.Drawing;

@@ -1,5 +1,5 @@
-// Stands in for MindFusion.Diagramming.Layout (commercial, served by no registry; 011 imports the
-// namespace). Holds only the anchor positions that attached nodes follow.
+// Stands in for MindFusion.Diagramming.Layout (commercial, served by no registry; IXVIVAN.MindMap
+// imports the namespace). Holds only the anchor positions that attached nodes follow.
 using System.Drawing;
 
 namespace MindFusion.Diagramming.Layout

@@ -1,8 +1,8 @@
-// Stands in for MindFusion.Diagramming.Serialization (commercial, served by no registry; 011 uses
-// Diagram.SaveToXml/LoadFromXml). The stand-in's own plain format, not the library's: a <Diagram>
-// root with one <Item> per item (z-order) and one <Field> per stored field. Strings, numbers,
-// enums, RectangleF, Color, Font, item references and lists of these are kept; the rest (images,
-// pens, formats) take the item constructor's values.
+// Stands in for MindFusion.Diagramming.Serialization (commercial, served by no registry;
+// IXVIVAN.MindMap uses Diagram.SaveToXml/LoadFromXml). The stand-in's own plain format, not the
+// library's: a <Diagram> root with one <Item> per item (z-order) and one <Field> per stored field.
+// Strings, numbers, enums, RectangleF, Color, Font, item references and lists of these are kept;
+// the rest (images, pens, formats) take the item constructor's values.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,9 +1,10 @@
-// Stands in for MindFusion.Diagramming.WinForms (commercial, served by no registry; 011's
-// MindMapView derives from it). Written from the calls in 011/012/014/015: a control that paints
-// its Diagram (millimetres, ZoomFactor in percent, ScrollX/ScrollY = document point at the top
-// left), converts between client and document coordinates, raises NodeClicked and
-// NodeDoubleClicked, and passes keyboard and mouse input on as Control events. Moving items with
-// the mouse and key commands are left to the callers' own handlers.
+// Stands in for MindFusion.Diagramming.WinForms (commercial, served by no registry;
+// IXVIVAN.MindMap's MindMapView derives from it). Written from the calls in IXVIVAN.MindMap,
+// IXVIVAN.MindWiki.Client and MindWikiClientLite: a control that paints its Diagram (millimetres,
+// ZoomFactor in percent, ScrollX/ScrollY = document point at the top left), converts between client
+// and document coordinates, raises NodeClicked and NodeDoubleClicked, and passes keyboard and mouse
+// input on as Control events. Moving items with the mouse and key commands are left to the callers'
+// own handlers.
 using System;
 using System.Drawing;
 using System.Drawing.Printing;

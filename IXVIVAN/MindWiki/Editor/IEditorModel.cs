@@ -95,9 +95,9 @@ namespace IXVIVAN.MindWiki.Editor
     public enum SaveLocation
     {
         Undefined, Empty = Undefined, Unknown = Undefined,
-        Server, MindWiki = Server, ONLINE = Server, DRAREDOR = Server,
-        Local, File = Local, DISK = Local,
+        Server, MindWiki = Server, DRAREDOR = Server,
+        Local, File = Local,
         Blog,
-        DrareDorNe, DrareDor = DrareDorNe, CLIPBOARD = DrareDorNe
+        DrareDorNe, DrareDor = DrareDorNe
     }
 }

@@ -119,7 +119,7 @@ namespace IXVIVAN.MindWiki.Client.Forms
         {
             switch (m_model.RepositoryParams.Type)
             {
-                case Editor.SaveLocation.ONLINE:
+                case Editor.SaveLocation.Server:
                     if (Singleton<MindWiki.Server.ServerManager>.Instance.Server.Model.LastLoginConnection == null)
                     {
                         m_model.Client.Logger.Error(m_model.Client.Model.ResourceProvider.GetString("MSG_LOGIN_FIRST"));
@@ -135,7 +135,7 @@ namespace IXVIVAN.MindWiki.Client.Forms
                     if (!Server.ServerUtils.ValidatePageTitle(m_dialog.PageTitle, m_model.Client.Model.ResourceProvider, m_model.Client.Logger))
                         return;
                     break;
-                case Editor.SaveLocation.DISK:
+                case Editor.SaveLocation.Local:
                     // A file name of only whitespace counts as empty.
                     if (m_dialog.FileName.Trim().Length == 0)
                     {
@@ -143,7 +143,7 @@ namespace IXVIVAN.MindWiki.Client.Forms
                         return;
                     }
                     break;
-                case Editor.SaveLocation.CLIPBOARD:
+                case Editor.SaveLocation.DrareDorNe:
                     if (m_dialog.PageTitle.Trim().Length == 0)
                     {
                         m_model.Client.Logger.Error(m_model.Client.Model.ResourceProvider.GetString("MSG_TITLE_REQUIRED"));

@@ -150,8 +150,7 @@ namespace IXVIVAN.MindWiki.Client
         /// </summary>
         public void OnSelectedIndexChanged(object sender, EventArgs e)
         {
-            SpaceInfo space = m_view.GetSelectedSpaceForController();
-            m_model.SelectedSpace = space;
+            m_model.SelectedSpace = m_view.GetSelectedSpaceForController();
         }
 
         public void OnDragEnter(object sender, DragEventArgs e)

@@ -57,7 +57,7 @@ namespace IXVIVAN.MindWiki.Client.ContentEditor
 		{
 			m_startUpTimer.Enabled = false;
 
-			if (!((System.Windows.Forms.Control)MindMapController.View).IsDisposed)
+			if (!MindMapController.View.IsDisposed)
 			{
 				MindMapController.ScrollToCenter();
 			}
@@ -85,7 +85,7 @@ namespace IXVIVAN.MindWiki.Client.ContentEditor
 			m_startUpTimer.Tick += new EventHandler(OnStartUpTimerTick);
 			m_startUpTimer.Enabled = true;
 
-			((Diagram)MindMapController.Model).SelectionChanged += new EventHandler(Model_SelectionChanged);
+			MindMapController.Model.SelectionChanged += new EventHandler(Model_SelectionChanged);
 		}
 
 		/// <summary>
@@ -94,17 +94,17 @@ namespace IXVIVAN.MindWiki.Client.ContentEditor
 		/// </summary>
 		private void Model_SelectionChanged(object sender, EventArgs e)
 		{
-			if (((Diagram)MindMapController.Model).Selection.Nodes.Count == 1 &&
-				((Diagram)MindMapController.Model).Selection.Nodes[0] is MindMapNode)
+			if (MindMapController.Model.Selection.Nodes.Count == 1 &&
+				MindMapController.Model.Selection.Nodes[0] is MindMapNode)
 			{
 				m_model.ClientActionHandler.HandleAction(
 					new MindWiki.Action.UpdateNodePropertiesAction(
-					((Diagram)MindMapController.Model).Selection.Nodes[0] as MindMapNode));
+					MindMapController.Model.Selection.Nodes[0] as MindMapNode));
 			}
 			else
 			{
 				m_model.ClientActionHandler.HandleAction(
-					new MindWiki.Action.UpdateNodePropertiesAction((MindMapNode) null));
+					new MindWiki.Action.UpdateNodePropertiesAction(null));
 			}
 		}
 
@@ -137,7 +137,7 @@ namespace IXVIVAN.MindWiki.Client.ContentEditor
 			// The selection is cleared so selection marks do not appear in the thumbnail, then
 			// restored afterwards.
 			MindMapController.HandleAction(new UnselectAllMindMapAction());
-			System.Drawing.Bitmap bitmap = ((Diagram)MindMapController.Model).CreateImage();
+			System.Drawing.Bitmap bitmap = MindMapController.Model.CreateImage();
 			// Written through a file stream: the image encoder would take the backslash path literally
 			// on Mono, where only file IO maps it (MONO_IOMAP).
 			using (System.IO.FileStream stream = System.IO.File.Create(m_model.TempPath + "\\" + m_model.Content.Id + ".jpg"))
@@ -204,7 +204,7 @@ namespace IXVIVAN.MindWiki.Client.ContentEditor
 
 		public override void OnContentLoaded()
 		{
-			((Diagram)m_mindMapControl.Model).Dirty = false;
+			m_mindMapControl.Model.Dirty = false;
 		}
 
 		public override void OnContentSaving()
@@ -213,7 +213,7 @@ namespace IXVIVAN.MindWiki.Client.ContentEditor
 
 		public override void OnContentSaved()
 		{
-			((Diagram)m_mindMapControl.Model).Dirty = false;
+			m_mindMapControl.Model.Dirty = false;
 		}
 	}
 }

@@ -346,7 +346,7 @@ namespace MindWikiClientLite
         private void toolStripButtonSymbols_Click(object sender, EventArgs e)
         {
             symbolToolStripMenuItem.Checked = toolStripButtonSymbols.Checked;
-            ToogleSymbols();
+            ToggleSymbols();
         }
 
 
@@ -368,7 +368,7 @@ namespace MindWikiClientLite
         void symbolToolStripMenuItem_Click(object sender, EventArgs e)
         {
             toolStripButtonSymbols.Checked = symbolToolStripMenuItem.Checked;
-            ToogleSymbols();
+            ToggleSymbols();
         }
 
         /// <summary>
@@ -397,7 +397,7 @@ namespace MindWikiClientLite
             }
         }
 
-        void ToogleSymbols()
+        void ToggleSymbols()
         {
             if (toolStripButtonSymbols.Checked)
             {
@@ -552,8 +552,7 @@ namespace MindWikiClientLite
 
         public IEditor CreateEditor()
         {
-            IEditor editor = new MindWikiClientLite.Editors.DCSimpleEditor2();
-            return editor;
+            return new MindWikiClientLite.Editors.DCSimpleEditor2();
         }
 
         #endregion
@@ -800,8 +799,7 @@ namespace MindWikiClientLite
                 DockContent toBeClosed = null;
                 foreach (IDockContent content in this.dockPanelMain.Documents)
                 {
-                    DockContent form = (DockContent)content;
-                    toBeClosed = form;
+                    toBeClosed = (DockContent)content;
                     break;
                 }
 

@@ -165,7 +165,7 @@ namespace MindWikiClientLite
             this.Name = "FormSelectWikiPage";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "$[LABEL_SELECT_WIKI_PAGE]";
-            this.Load += new System.EventHandler(this.FormWikiPageSelector_Load);
+            this.Load += new System.EventHandler(this.FormSelectWikiPage_Load);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormSelectWikiPage_FormClosing);
             this.splitContainerMain.Panel1.ResumeLayout(false);
             this.splitContainerMain.Panel2.ResumeLayout(false);

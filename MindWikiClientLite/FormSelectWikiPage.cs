@@ -29,7 +29,7 @@ namespace MindWikiClientLite
             m_controller = new IXVIVAN.MindWiki.Client.Forms.SelectWikiPageDialogController(this, m_model);
         }
 
-        private void FormWikiPageSelector_Load(object sender, EventArgs e)
+        private void FormSelectWikiPage_Load(object sender, EventArgs e)
         {
             // Init runs on Load, after construction, when the controls and window handle exist.
             m_controller.Init();

@@ -900,18 +900,18 @@ namespace MindWikiClientLite
 					// Text, Tag and icon keys are copied, and the source's children are moved over.
 					// Only MissingMethodException is caught; any other exception
 					// reaches the caller.
-					System.Windows.Forms.TreeNode temp = new System.Windows.Forms.TreeNode();
-					temp.Text = sourceTreeNode.Text;
-					temp.Tag = sourceTreeNode.Tag;
-					temp.ImageKey = sourceTreeNode.ImageKey;
-					temp.SelectedImageKey = sourceTreeNode.SelectedImageKey;
+					System.Windows.Forms.TreeNode movedNode = new System.Windows.Forms.TreeNode();
+					movedNode.Text = sourceTreeNode.Text;
+					movedNode.Tag = sourceTreeNode.Tag;
+					movedNode.ImageKey = sourceTreeNode.ImageKey;
+					movedNode.SelectedImageKey = sourceTreeNode.SelectedImageKey;
 					while (sourceTreeNode.Nodes.Count > 0)
 					{
 						System.Windows.Forms.TreeNode child = sourceTreeNode.Nodes[0];
 						child.Remove();
-						temp.Nodes.Add(child);
+						movedNode.Nodes.Add(child);
 					}
-					destinationTreeNode.Nodes.Add(temp);
+					destinationTreeNode.Nodes.Add(movedNode);
 					sourceTreeNode.Remove();
 				}
 				catch (System.MissingMethodException e)

@@ -682,12 +682,12 @@ namespace IXVIVAN.MindWiki.Client {
                         if (!CheckDraredorPagePublic(page)) {
                             return ActionResult.ResultAborted;
                         }
-                        DrareDor.Server.Actions.GetDraredorWridAction action2 = new DrareDor.Server.Actions.GetDraredorWridAction(page);
-                        if (Singleton<ServerManager>.Instance.Server.HandleAction(action2) == ActionResult.ResultDone) {
+                        DrareDor.Server.Actions.GetDraredorWridAction getWridAction = new DrareDor.Server.Actions.GetDraredorWridAction(page);
+                        if (Singleton<ServerManager>.Instance.Server.HandleAction(getWridAction) == ActionResult.ResultDone) {
                             // 전자신문 URL로 이동
                             if (IXVIVAN.Common.WinForms.ProcessUtils.LaunchProcess(string.Format(System.Globalization.CultureInfo.CurrentCulture,
                                                                                              "http://www.board.example/bbs/board.php?bo_table=wiki&wr_id={0}",
-                                                                                             action2.Wrid))) {
+                                                                                             getWridAction.Wrid))) {
                                 return ActionResult.ResultDone;
                             }
                             return ActionResult.ResultAborted;

@@ -64,8 +64,6 @@ namespace IXVIVAN.MindWiki.Client
 
         public static string Convert(IXVIVAN.MindWiki.Editor.IEditor editor, string mwxFile)
         {
-            string newWikiContent = "";
-
             DocumentInfo doc = editor.Model.Document;
 
             HtmlAgilityPack.HtmlDocument html = new HtmlAgilityPack.HtmlDocument();
@@ -77,12 +75,10 @@ namespace IXVIVAN.MindWiki.Client
             {
                 // Every view must have a content editor; a missing one would throw here.
                 IContentEditor contentEditor = editor.Model.GetContentEditor(view.ContentId);
-                ViewType viewType = view.Type;
-                AddContent(html, divDoc, view.ContentId, contentEditor.Controller.ConvertToHtml(viewType));
+                AddContent(html, divDoc, view.ContentId, contentEditor.Controller.ConvertToHtml(view.Type));
             }
 
-            newWikiContent = html.DocumentNode.InnerHtml;
-            return newWikiContent;
+            return html.DocumentNode.InnerHtml;
         }
 
         public static string GetMWXFile(ILogger logger, string wikiContent)
@@ -110,15 +106,15 @@ namespace IXVIVAN.MindWiki.Client
             }
 
             // v1.0 +
-            HtmlAgilityPack.HtmlNode dicNode = html.DocumentNode.SelectSingleNode(string.Format("//{0}[@{1}='{2}']", TAG_DIV, ATTR_TYPE, VALUE_DOCUMENT));
-            if (dicNode != null)
+            HtmlAgilityPack.HtmlNode divDoc = html.DocumentNode.SelectSingleNode(string.Format("//{0}[@{1}='{2}']", TAG_DIV, ATTR_TYPE, VALUE_DOCUMENT));
+            if (divDoc != null)
             {
                 // A document div with no mwversion attribute throws here instead of returning
                 // null.
-                string version = dicNode.Attributes[ATTR_VERSION].Value;
+                string version = divDoc.Attributes[ATTR_VERSION].Value;
                 if (version == CURRENT_VERSION)
                 {
-                    return dicNode.Attributes[ATTR_FILE].Value;
+                    return divDoc.Attributes[ATTR_FILE].Value;
                 }
                 else
                 {
@@ -141,14 +137,14 @@ namespace IXVIVAN.MindWiki.Client
             html.LoadHtml(wikiContent);
 
             // v1.0 +
-            HtmlAgilityPack.HtmlNode dicNode = html.DocumentNode.SelectSingleNode(string.Format("//{0}[@{1}='{2}']", TAG_DIV, ATTR_TYPE, VALUE_DOCUMENT));
-            if (dicNode != null)
+            HtmlAgilityPack.HtmlNode divDoc = html.DocumentNode.SelectSingleNode(string.Format("//{0}[@{1}='{2}']", TAG_DIV, ATTR_TYPE, VALUE_DOCUMENT));
+            if (divDoc != null)
             {
-                string version = dicNode.Attributes[ATTR_VERSION].Value;
+                string version = divDoc.Attributes[ATTR_VERSION].Value;
                 if (version == CURRENT_VERSION)
                 {
                     info.Version = CURRENT_VERSION;
-                    info.Filename = dicNode.Attributes[ATTR_FILE].Value;
+                    info.Filename = divDoc.Attributes[ATTR_FILE].Value;
                     return info;
                 }
                 else

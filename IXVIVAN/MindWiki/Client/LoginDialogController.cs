@@ -68,9 +68,9 @@ namespace IXVIVAN.MindWiki.Client
 		/// <summary>
 		/// A new server logs out of the old one, so the dialog shows the new server's users.
 		/// </summary>
-		public void ShowSelectServerDialog(ISelectServerDialogFactory ssdf)
+		public void ShowSelectServerDialog(ISelectServerDialogFactory factory)
 		{
-			using (ISelectServerDialog dialog = ssdf.CreateSelectServerDialog())
+			using (ISelectServerDialog dialog = factory.CreateSelectServerDialog())
 			{
 				if (dialog.ShowDialog() == DialogResult.OK)
 				{

@@ -186,13 +186,13 @@ namespace IXVIVAN.MindWiki.Client {
                     m_view.EndUpdate();
                     return;
                 }
-                object searchData = m_view.AddChildTreeNode(null, pageInfo);
+                object rootNode = m_view.AddChildTreeNode(null, pageInfo);
                 // On a "Base" server a dummy child is always added, so every node can be expanded.
                 if (pageInfo.HasChildren || ServerManager.Instance.Server.Model.LastLoginConnection?.Server.Type == "Base") {
                     // The dummy child shows the expand marker; real children load in
                     // OnAfterExpand.
-                    m_view.AddDummyChildTreeNode(searchData);
-                    m_view.ExpandTreeNode(searchData);
+                    m_view.AddDummyChildTreeNode(rootNode);
+                    m_view.ExpandTreeNode(rootNode);
                 }
             } else {
                 m_model.Logger.Fatal(m_model.ResourceProvider.GetString("MSG_CANNOT_LOAD_DOCUMENT_SPACE"));

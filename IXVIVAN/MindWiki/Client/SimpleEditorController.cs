@@ -165,14 +165,14 @@ namespace IXVIVAN.MindWiki.Client
 					if (content.Type == ContentType.MindMap
 						|| content.Type == ContentType.Illustration)
 					{
-						AttachmentInfo attachmentss = new AttachmentInfo();
-						attachmentss.Filename = Model.TempPath + "\\" + content.Id + ".jpg";
-						attachmentss.Comment = Model.ResourceProvider.GetString("MSG_INTERNAL_DOCUMENT_TYPE");
-						attachs.Add(attachmentss);
+						AttachmentInfo snapshotAttachment = new AttachmentInfo();
+						snapshotAttachment.Filename = Model.TempPath + "\\" + content.Id + ".jpg";
+						snapshotAttachment.Comment = Model.ResourceProvider.GetString("MSG_INTERNAL_DOCUMENT_TYPE");
+						attachs.Add(snapshotAttachment);
 
 						// With several mind maps or illustrations, every snapshot is uploaded, but
 						// only the last one's name ends up in the meta info.
-						metaInfo.ImageFilename = Path.GetFileName(attachmentss.Filename);
+						metaInfo.ImageFilename = Path.GetFileName(snapshotAttachment.Filename);
 					}
 				}
 
@@ -230,7 +230,7 @@ namespace IXVIVAN.MindWiki.Client
 
 		private EditorActionResult SaveDocumentToLocal()
 		{
-			// fix the issue cannot save to a read only file
+			// A read-only target file is not overwritten: the user is warned and the save stops.
 			if (File.Exists(Path.Combine(Model.LocalFolder, Model.FileName))
 				&& (File.GetAttributes(Path.Combine(Model.LocalFolder, Model.FileName)) & FileAttributes.ReadOnly) != 0)
 			{
@@ -446,11 +446,9 @@ namespace IXVIVAN.MindWiki.Client
 				attachment.Filename = Model.FileName;
 				attachments.Add(attachment);
 
-				string downloadPath = Model.TempPath;
-
 				Singleton<ServerManager>.Instance.Server.Model.ShowDialog = true;
 
-				if (Singleton<ServerManager>.Instance.Server.DownloadAttachments(Model.PageInfo, attachments, downloadPath))
+				if (Singleton<ServerManager>.Instance.Server.DownloadAttachments(Model.PageInfo, attachments, Model.TempPath))
 				{
 					// load mw file
 					LoadMWXFileFromTempPath();
@@ -503,7 +501,7 @@ namespace IXVIVAN.MindWiki.Client
 		{
 			LoadMWXFileFromTempPath();
 
-			// fix the issue cannot save to a read only file
+			// The temp copy of a read-only file is made writable, so later saves can write it.
 			if ((File.GetAttributes(Path.Combine(Model.TempPath, Model.FileName)) & (FileAttributes.ReadOnly | FileAttributes.Archive)) != 0)
 			{
 				File.SetAttributes(Path.Combine(Model.TempPath, Model.FileName), FileAttributes.Normal);
@@ -531,13 +529,13 @@ namespace IXVIVAN.MindWiki.Client
 				Path.GetExtension(filename2Open).ToLower() == ".xml")
 			{
 				// turn old file to a new mwx document
-				ContentInfo ci1 = CreateContent(ContentType.MindMap);
+				ContentInfo mindMapContent = CreateContent(ContentType.MindMap);
 
 				// The legacy file is first loaded as a single mind map content under its original
 				// name.
-				ci1.FileName = Path.GetFileName(filename2Open);
+				mindMapContent.FileName = Path.GetFileName(filename2Open);
 
-				string tempOpenFile = Model.FileName;
+				string legacyFileName = Model.FileName;
 
 				// The document is renamed to .mdk. For example, "plan.mm" becomes "plan.mdk".
 				Model.FileName = Path.GetFileNameWithoutExtension(filename2Open) + ".mdk";
@@ -546,11 +544,11 @@ namespace IXVIVAN.MindWiki.Client
 
 				// After loading, the content points at its own file name so later saves write that
 				// file.
-				ci1.FileName = ci1.Id + ".mw";
+				mindMapContent.FileName = mindMapContent.Id + ".mw";
 
 				// Copy without overwrite throws if a file with the new .mdk name already exists in
 				// the temp folder.
-				File.Copy(Path.Combine(Model.TempPath, tempOpenFile), Path.Combine(Model.TempPath, Model.FileName));
+				File.Copy(Path.Combine(Model.TempPath, legacyFileName), Path.Combine(Model.TempPath, Model.FileName));
 			}
 			else
 			{
@@ -683,16 +681,15 @@ namespace IXVIVAN.MindWiki.Client
 				Model.SelectedContentEditor = Model.ContentEditors[0];
 			}
 
-			IAttachmentsPanel ap = View.AttachmentsPanel;
-			IEditorModel em = Model;
+			IAttachmentsPanel attachmentsPanel = View.AttachmentsPanel;
 
-			ap.Model.MessageDialog = em.Client.MessageDialog;
-			ap.Model.ResourceProvider = em.ResourceProvider;
+			attachmentsPanel.Model.MessageDialog = Model.Client.MessageDialog;
+			attachmentsPanel.Model.ResourceProvider = Model.ResourceProvider;
 			// This throws InvalidCastException if the client does not implement this factory
 			// interface.
-			ap.Model.UploadDialogFactory = (IGenericClassFactory<IUploadDialog>)em.Client;
+			attachmentsPanel.Model.UploadDialogFactory = (IGenericClassFactory<IUploadDialog>)Model.Client;
 			// The attachments panel stays unbound until a wiki document is loaded or saved.
-			ap.Model.Page = null;
+			attachmentsPanel.Model.Page = null;
 		}
 
 		public override void OnDocumentLoading(object sender, EventArgs e)

@@ -77,8 +77,8 @@ namespace IXVIVAN.MindWiki.Client.Panels
 
             m_view.SetUI();
 
-            bool bSuccess = ServerManager.Instance.Server != null && ServerManager.Instance.Server.Model.IsOnline;
-            if (bSuccess)
+            bool isOnline = ServerManager.Instance.Server != null && ServerManager.Instance.Server.Model.IsOnline;
+            if (isOnline)
             {
                 SpaceInfo space = new SpaceInfo();
                 space.Key = "~" + ServerManager.Instance.Server.Model.LastLoginConnection.User.Id;

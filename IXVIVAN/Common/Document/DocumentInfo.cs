@@ -116,22 +116,22 @@ namespace IXVIVAN.Common.Document
 		{
 			while (true) 
 			{
-				ViewInfo findedView = null;
+				ViewInfo foundView = null;
 
 				// Find VewInfo using ContentId
 				foreach (ViewInfo view in m_views)
 				{
 					if (view.ContentId == contentId)
 					{
-						findedView = view;
+						foundView = view;
 						break;
 					}
 				}
 
-				if (findedView == null)
+				if (foundView == null)
 					break;
 
-				m_views.Remove(findedView);
+				m_views.Remove(foundView);
 			}
 
 			ContentInfo content = this.GetContent(contentId);
@@ -167,7 +167,7 @@ namespace IXVIVAN.Common.Document
 		/// <returns></returns>
 		public ContentInfo GetContentAt(int index)
 		{
-			return (ContentInfo)m_contents[index];
+			return m_contents[index];
 		}
 
 		/// <summary>

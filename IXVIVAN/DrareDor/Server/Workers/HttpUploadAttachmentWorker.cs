@@ -23,7 +23,7 @@ namespace IXVIVAN.DrareDor.Server.Workers
 
 		public override void DoWork()
 		{
-			this.ProgressView.SetMessage( string.Format( ResourceProvider.GetString( "FORMAT_UPLOADING_FILE" ), (object) Path.GetFileName( this.Attachment.Filename ) ) );
+			this.ProgressView.SetMessage( string.Format( ResourceProvider.GetString( "FORMAT_UPLOADING_FILE" ), Path.GetFileName( this.Attachment.Filename ) ) );
 			string token = this.WorkerParams.GetParam( IXVIVAN.MindWiki.Server.ServerConstants.KEY_TOKEN ) as string;
 
 			// fix attachment url

@@ -73,7 +73,7 @@ namespace MindWikiClientLite
             set { toolStripButtonNext.Enabled = value; }
         }
 
-        public bool OnlineButonChecked
+        public bool OnlineButtonChecked
         {
             get { return toolStripButtonOnline.Checked; }
             set { toolStripButtonOnline.Checked = value; }

@@ -47,7 +47,7 @@ namespace Tests
 
             PageInfo page = new PageInfo();
             page.SpaceKey = space.Key;
-            page.ParenId = space.HomePage;
+            page.ParentId = space.HomePage;
             page.Title = "Page " + Guid.NewGuid().ToString("N");
             page.Content = content;
             PageInfo saved = m_server.SavePage(page);
@@ -88,7 +88,7 @@ namespace Tests
             Assert.True(m_server.GetPage(read));
             Assert.Equal(saved.Title, read.Title);
             Assert.Equal("<p>hello</p>", read.Content);
-            Assert.Equal(space.HomePage, read.ParenId);
+            Assert.Equal(space.HomePage, read.ParentId);
             Assert.Equal(space.Key, read.SpaceKey);
         }
 

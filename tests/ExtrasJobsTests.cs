@@ -214,7 +214,7 @@ namespace Tests
             SpaceInfo space = server.GetMySpace()[0];
             PageInfo page = new PageInfo();
             page.SpaceKey = space.Key;
-            page.ParenId = space.HomePage;
+            page.ParentId = space.HomePage;
             page.Title = "Pictures " + Guid.NewGuid().ToString("N");
             page.Content = "";
             page = server.SavePage(page);

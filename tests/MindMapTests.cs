@@ -165,7 +165,7 @@ namespace Tests
             Attachments.Add(filename);
         }
 
-        public void RemoveAttachem(string filename)
+        public void RemoveAttachment(string filename)
         {
             Attachments.Remove(filename);
         }

@@ -282,7 +282,7 @@ namespace Tests
                 data.SetData(b);
                 tree.Controller.OnDragDrop(view, new DragEventArgs(data, 0, point.X, point.Y, DragDropEffects.Move, DragDropEffects.Move));
             }, form => Answer(form, null));
-            Assert.Equal(a.Id, Read(b.Id).ParenId);
+            Assert.Equal(a.Id, Read(b.Id).ParentId);
 
             // After Reload the moved page is loaded when its new parent is expanded.
             m_app.Run(delegate

@@ -17,7 +17,7 @@ namespace IXVIVAN.Drawing
 
         ILogger m_logger;
         
-        List<CustomShape> m_paths = new List<CustomShape>();
+        List<CustomShape> m_shapes = new List<CustomShape>();
 
         ShapeType m_shapeMode = ShapeType.Pen;
 
@@ -104,7 +104,7 @@ namespace IXVIVAN.Drawing
 
                             CustomShape shape = new CustomShape(m_pen);
                             shape.Logger = m_logger;
-                            m_paths.Add(shape);
+                            m_shapes.Add(shape);
 
                             m_prevLocation = e.Location;
                         }
@@ -133,7 +133,7 @@ namespace IXVIVAN.Drawing
                     // the offset is never applied twice.
                     trans.Translate(e.X - m_prevLocation.X, e.Y - m_prevLocation.Y);
 
-                    foreach (CustomShape shape in m_paths)
+                    foreach (CustomShape shape in m_shapes)
                     {
                         switch(shape.Type)
                         {
@@ -229,28 +229,25 @@ namespace IXVIVAN.Drawing
             CustomShape figure = new CustomShape(path);
             // Each shape takes the logger current at creation, so set Logger before drawing.
             figure.Logger = m_logger;
-            m_paths.Add(figure);
+            m_shapes.Add(figure);
 
-            m_boundsPath.AddRectangle(CheckRectangle(bounds));
+            m_boundsPath.AddRectangle(NormalizeRectangle(bounds));
         }
 
         public void AddImage(string filename, Rectangle bounds)
         {
-            GraphicsPath path = new GraphicsPath();
-            path.AddRectangle(bounds);
-
-            CustomShape shape = new CustomShape(filename, CheckRectangle(bounds));
+            CustomShape shape = new CustomShape(filename, NormalizeRectangle(bounds));
             shape.Logger = m_logger;
-            m_paths.Add(shape);
+            m_shapes.Add(shape);
 
-            m_boundsPath.AddRectangle(CheckRectangle(bounds));
+            m_boundsPath.AddRectangle(NormalizeRectangle(bounds));
         }
 
         /// <summary>
         /// Dragging up or left leaves a negative width or height; this moves the origin to the
         /// smaller edge and makes the size positive, e.g. X=100, Width=-30 becomes X=70, Width=30.
         /// </summary>
-        private Rectangle CheckRectangle(Rectangle rect)
+        private Rectangle NormalizeRectangle(Rectangle rect)
         {
             if (rect.Width < 0)
             {
@@ -275,7 +272,7 @@ namespace IXVIVAN.Drawing
 
         private void DrawFigures(Graphics g)
         {
-            foreach (CustomShape figure in m_paths)
+            foreach (CustomShape figure in m_shapes)
             {
                 figure.Draw(g, m_showBounds);
             }

@@ -113,15 +113,15 @@ namespace IXVIVAN.Html
         public static void CopyHtmlToClipboard(string html)
         {
             Encoding encoding = Encoding.UTF8;
-            const string POST_FORMAT = "Version:0.9\r\nStartHTML:{0:000000}\r\nEndHTML:{1:000000}\r\nStartFragment:{2:000000}\r\nEndFragment:{3:000000}\r\n";
+            const string HEADER_FORMAT = "Version:0.9\r\nStartHTML:{0:000000}\r\nEndHTML:{1:000000}\r\nStartFragment:{2:000000}\r\nEndFragment:{3:000000}\r\n";
             const string START_FRAGMENT = "<!--StartFragment-->";
             const string END_FRAGMENT = "<!--EndFragment-->";
 
             // The header is first formatted with zero offsets only to measure its byte length. The
             // fixed six-digit fields keep that length the same once the real offsets are filled
             // in.
-            string pre = String.Format(POST_FORMAT, 0, 0, 0, 0);
-            int preLength = encoding.GetByteCount(pre);
+            string zeroHeader = String.Format(HEADER_FORMAT, 0, 0, 0, 0);
+            int headerLength = encoding.GetByteCount(zeroHeader);
             int startFragmentLength = encoding.GetByteCount(START_FRAGMENT);
             int htmlLength = encoding.GetByteCount(html);
             int endFragmentLength = encoding.GetByteCount(END_FRAGMENT);
@@ -129,13 +129,13 @@ namespace IXVIVAN.Html
             // The offsets are UTF-8 byte counts, not character counts. With a header of N bytes,
             // the 20-byte start marker and 10 bytes of html, StartFragment is N+20, EndFragment is
             // N+30, and EndHTML adds the 18-byte end marker to give N+48.
-            string post = String.Format(POST_FORMAT,
-                preLength,
-                preLength + startFragmentLength + htmlLength + endFragmentLength,
-                preLength + startFragmentLength,
-                preLength + startFragmentLength + htmlLength);
+            string header = String.Format(HEADER_FORMAT,
+                headerLength,
+                headerLength + startFragmentLength + htmlLength + endFragmentLength,
+                headerLength + startFragmentLength,
+                headerLength + startFragmentLength + htmlLength);
 
-            String totalHtml = post + START_FRAGMENT + html + END_FRAGMENT;
+            String totalHtml = header + START_FRAGMENT + html + END_FRAGMENT;
             DataObject data = new DataObject();
             data.SetData(DataFormats.Html, new MemoryStream(encoding.GetBytes(totalHtml)));
             // Passing true keeps the data on the clipboard after the application exits.

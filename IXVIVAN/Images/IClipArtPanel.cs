@@ -5,7 +5,7 @@ namespace IXVIVAN.Images {
 	public interface IClipArtPanel {
 		bool PrevButtonEnabled { get; set; }
 		bool NextButtonEnabled { get; set; }
-		bool OnlineButonChecked { get; set; }
+		bool OnlineButtonChecked { get; set; }
 		string OnlineButtonText { set; }
 		IClipArtPanelController Controller { get; }
 		void ClearAlbums();

@@ -17,7 +17,7 @@ namespace IXVIVAN.MindWiki
 			set { m_id = value; }
 		}
 		private Int64 m_parenId;
-		public Int64 ParenId
+		public Int64 ParentId
 		{
 			get { return m_parenId; }
 			set { m_parenId = value; }

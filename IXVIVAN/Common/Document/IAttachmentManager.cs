@@ -7,6 +7,6 @@ namespace IXVIVAN.Common.Document
 	{
 		string AttachmentFolder { get;}
 		void AddAttachment(string filename);
-		void RemoveAttachem(string filename);
+		void RemoveAttachment(string filename);
 	}
 }

@@ -34,7 +34,7 @@ namespace IXVIVAN.DrareDor.Server
 		public static void Convert(com.draredor.www.RemotePage rp, IXVIVAN.MindWiki.PageInfo page)
 		{
 			page.SpaceKey = rp.space;
-			page.ParenId = rp.parentId;
+			page.ParentId = rp.parentId;
 			page.Id = rp.id;
 			page.Title = rp.title;
 			page.Content = rp.content;
@@ -47,7 +47,7 @@ namespace IXVIVAN.DrareDor.Server
 		public static void Convert(com.draredor.www.RemotePageSummary rps, IXVIVAN.MindWiki.PageInfo page)
 		{
 			page.SpaceKey = rps.space;
-			page.ParenId = rps.parentId;
+			page.ParentId = rps.parentId;
 			page.Id = rps.id;
 			page.Title = rps.title;
 			page.HasChildren = rps.hasChildren;
@@ -58,7 +58,7 @@ namespace IXVIVAN.DrareDor.Server
 		public static void Convert(IXVIVAN.MindWiki.PageInfo page, com.draredor.www.RemotePage rp)
 		{
 			rp.space = page.SpaceKey;
-			rp.parentId = page.ParenId;
+			rp.parentId = page.ParentId;
 			rp.id = page.Id;
 			rp.title = page.Title;
 			rp.content = page.Content;

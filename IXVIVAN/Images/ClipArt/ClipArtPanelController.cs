@@ -114,7 +114,7 @@ namespace IXVIVAN.Images.ClipArt
             m_panel.ClearAlbums();
             m_pictures.Clear();
 
-            if (m_panel.OnlineButonChecked)
+            if (m_panel.OnlineButtonChecked)
             {
                 m_panel.OnlineButtonText = m_rp.GetString("LABEL_OFFLINE");
                 GetAlbumsFromOnline();
@@ -186,7 +186,7 @@ namespace IXVIVAN.Images.ClipArt
             m_panel.PrevButtonEnabled = false;
             m_panel.NextButtonEnabled = false;
 
-            if (m_panel.OnlineButonChecked)
+            if (m_panel.OnlineButtonChecked)
             {
                 GetPicturesFromOnline(startNum);
             }

@@ -32,7 +32,7 @@ namespace IXVIVAN.Images.Symbol
         private bool m_fromOnline;
 
         PicasaClipArtService service;
-        ImageServiceLoginInfo li;
+        ImageServiceLoginInfo m_loginInfo;
         
         private IXVIVAN.Logging.ILogger m_logger;
         private ILogger Logger
@@ -100,13 +100,13 @@ namespace IXVIVAN.Images.Symbol
 
             service = new PicasaClipArtService(m_rp, m_pdf, m_logger);
 
-            li = new ImageServiceLoginInfo();
-            li.UserName = "<user-name>";
-            li.Password = "<password>";
-            service.Login(li);
+            m_loginInfo = new ImageServiceLoginInfo();
+            m_loginInfo.UserName = "<user-name>";
+            m_loginInfo.Password = "<password>";
+            service.Login(m_loginInfo);
             
             List<AlbumInfo> albumInfos = new List<AlbumInfo>();
-            service.GetAlbums(li, albumInfos);
+            service.GetAlbums(m_loginInfo, albumInfos);
             if (albumInfos.Count == 0)
             {
                 Logger.Fatal("can't found symbols");
@@ -134,7 +134,7 @@ namespace IXVIVAN.Images.Symbol
                 Logger.Fatal("can't found symbols");
                 return;
             }
-            service.GetPictures(li, albumToSearch, m_pics);
+            service.GetPictures(m_loginInfo, albumToSearch, m_pics);
             string folder = m_downFolder + @"\" + version;
             // Keeps the version folder inside m_downFolder, so a version containing ".." cannot
             // point elsewhere.
@@ -167,7 +167,7 @@ namespace IXVIVAN.Images.Symbol
                     {
                         wc.DownloadFile(pi.MediaUrl, fileName);
                     }
-                    pi.Image = (Image)ImageLoader.LoadFromFile(Logger, m_rp, fileName);
+                    pi.Image = ImageLoader.LoadFromFile(Logger, m_rp, fileName);
                     pi.FileName = fileName;
                     // Only pictures that loaded get a key; a failed download leaves the entry in
                     // m_pics with no image and no key.

@@ -51,11 +51,11 @@ namespace IXVIVAN.MindWiki.Client {
             PageInfo page = e.Page;
             object node = m_view.FindTreeNode(null, page.Id);
             if (node == null) {
-                // A ParenId of 0 marks a top-level page.
-                if (page.ParenId == 0) {
+                // A ParentId of 0 marks a top-level page.
+                if (page.ParentId == 0) {
                     node = m_view.AddChildTreeNode(null, page);
                 } else {
-                    object parentNode = m_view.FindTreeNode(null, page.ParenId);
+                    object parentNode = m_view.FindTreeNode(null, page.ParentId);
                     if (parentNode != null) {
                         m_view.GetPageInfoFromTreeNode(parentNode).HasChildren = true;
                         m_view.BeginUpdate();
@@ -300,7 +300,7 @@ namespace IXVIVAN.MindWiki.Client {
                     // The new page lives in the current space under the selected page, with empty
                     // content.
                     childPageInfo.SpaceKey = m_model.Space.Key;
-                    childPageInfo.ParenId = m_model.SelectedPage.Id;
+                    childPageInfo.ParentId = m_model.SelectedPage.Id;
                     childPageInfo.Title = dialog.InputText;
                     childPageInfo.Content = "";
                     ServerManager.Instance.Server.Model.ShowDialog = false;

@@ -643,7 +643,7 @@ namespace IXVIVAN.MindWiki.Client
 						if (!saveAsDialog.Overwrite)
 						{
 							Model.PageInfo.SpaceKey = saveAsDialog.Model.SelectedPage.SpaceKey;
-							Model.PageInfo.ParenId = saveAsDialog.Model.SelectedPage.Id;
+							Model.PageInfo.ParentId = saveAsDialog.Model.SelectedPage.Id;
 							Model.PageInfo.Id = 0;
 							Model.PageInfo.Title = saveAsDialog.PageTitle;
 							Model.Title = saveAsDialog.PageTitle;

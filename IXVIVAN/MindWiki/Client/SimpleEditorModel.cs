@@ -181,7 +181,7 @@ namespace IXVIVAN.MindWiki.Client
 			}
 		}
 
-		public void RemoveAttachem(string filename)
+		public void RemoveAttachment(string filename)
 		{
 			m_document.RemoveAttachment(filename);
 		}

@@ -33,7 +33,7 @@ namespace IXVIVAN.MindWiki.Server
 		public static void Copy(PageInfo src, PageInfo dest)
 		{
 			dest.SpaceKey = src.SpaceKey;
-			dest.ParenId = src.ParenId;
+			dest.ParentId = src.ParentId;
 			dest.Id = src.Id;
 			dest.HasChildren = src.HasChildren;
 			dest.Title = src.Title;

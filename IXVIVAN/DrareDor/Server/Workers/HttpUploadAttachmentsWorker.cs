@@ -12,7 +12,7 @@ using System.IO;
 
 namespace IXVIVAN.DrareDor.Server.Workers
 {
-    public class HttpUploadAttachmentsWorker : BaseHttpCilentWorker
+    public class HttpUploadAttachmentsWorker : BaseHttpClientWorker
     {
         List<AttachmentInfo> mAttachments;
         string mUploadBaseUrl;
@@ -44,20 +44,20 @@ namespace IXVIVAN.DrareDor.Server.Workers
 
             string url = String.Format("{0}&token={1}", mUploadBaseUrl, token);
 
-            HttpMultipartPoster moniter = new HttpMultipartPoster(url,
+            HttpMultipartPoster poster = new HttpMultipartPoster(url,
                                                                      ServerConstants.ENCODING,
                                                                      ServerConstants.USER_AGENT);
-            moniter.ProgressView = ProgressView;
+            poster.ProgressView = ProgressView;
 
-            moniter.AddValue("token", token);
+            poster.AddValue("token", token);
             int idx = 0;
             foreach (AttachmentInfo attachment in mAttachments)
             {
-                moniter.AddFile(String.Format("file_{0}",idx), attachment.Filename);
-                moniter.AddValue(String.Format("comment_{0}", idx), Path.GetFileName(attachment.Comment));
+                poster.AddFile(String.Format("file_{0}",idx), attachment.Filename);
+                poster.AddValue(String.Format("comment_{0}", idx), Path.GetFileName(attachment.Comment));
                 idx++;
             }
-            moniter.Post();
+            poster.Post();
 
             ResultState = IXVIVAN.Common.Worker.WorkerResultState.OK;
         }

@@ -38,13 +38,13 @@ namespace IXVIVAN.DrareDor.Server.Workers
 		}
 	}
 
-	public class HttpLoginWorker : BaseHttpCilentWorker
+	public class HttpLoginWorker : BaseHttpClientWorker
 	{
 		public HttpLoginWorker(IXVIVAN.Common.Resource.IResourceProvider rp, ConnectionInfo connection)
 			: base(rp)
 		{
 			m_connection = connection;
-			string _eventId = "false";
+			string warn = "false";
 			string _lt = "_c2C8AB593-1C62-41E4-4272-CEB62B9B2CFF_kDA5BE3C0-5DEC-6604-344F-AB3CE0E9F969";
 
 			m_casLoginUrl = string.Format(
@@ -52,7 +52,7 @@ namespace IXVIVAN.DrareDor.Server.Workers
 				, "http://www.draredor.example/"
 				, m_connection.User.Id
 				, m_connection.User.Password
-				, _eventId
+				, warn
 				, _lt);
 
 			m_loginUrl = string.Format("{0}/pages/check.action", m_connection.Server.Url);

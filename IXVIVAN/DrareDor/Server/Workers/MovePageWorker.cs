@@ -21,7 +21,7 @@ namespace IXVIVAN.DrareDor.Server.Workers
 		public override void DoWork()
 		{
 			m_page.SpaceKey = WorkerParams.GetParam(ServerConstants.KEY_SPACE_KEY) as string;
-			m_page.ParenId = (long)WorkerParams.GetParam(ServerConstants.KEY_PAGE_ID);
+			m_page.ParentId = (long)WorkerParams.GetParam(ServerConstants.KEY_PAGE_ID);
 		}
 
 		public override string Title

@@ -32,11 +32,11 @@ namespace IXVIVAN.DrareDor.Server.Workers
         public override void DoWork()
         {
             DraredorSoapServiceService client = CreateService();
-            RemoteSpace spaceInfo = client.getSpace(Connection.AuthToken, m_space.Key);
-            if (spaceInfo != null)
+            RemoteSpace remoteSpace = client.getSpace(Connection.AuthToken, m_space.Key);
+            if (remoteSpace != null)
             {
-                MindWikiServerUtils.Convert(spaceInfo, m_space);
-                WorkerParams.SetParam(ServerConstants.KEY_SPACE_HOMEPAGE, spaceInfo.homePage);
+                MindWikiServerUtils.Convert(remoteSpace, m_space);
+                WorkerParams.SetParam(ServerConstants.KEY_SPACE_HOMEPAGE, remoteSpace.homePage);
                 ResultState = IXVIVAN.Common.Worker.WorkerResultState.OK;
             }
             else

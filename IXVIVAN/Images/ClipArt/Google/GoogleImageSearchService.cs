@@ -24,7 +24,7 @@ namespace IXVIVAN.Images.ClipArt.Google
             m_logger = logger;
         }
 
-        #region IImageService Members
+        #region IClipArtService Members
 
         public bool Login(ImageServiceLoginInfo loginInfo)
         {

@@ -43,7 +43,7 @@ namespace IXVIVAN.Images.ClipArt.Google
             set { m_pdf = value; }
         }
 
-        #region IImageService Members
+        #region IClipArtService Members
 
         public bool Login(ImageServiceLoginInfo loginInfo)
         {

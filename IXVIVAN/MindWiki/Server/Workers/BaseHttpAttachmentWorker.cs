@@ -5,7 +5,7 @@ namespace IXVIVAN.MindWiki.Server.Workers
 	/// <summary>
 	/// Attachment transfer workers always report progress, so a progress dialog is shown for them.
 	/// </summary>
-	public abstract class BaseHttpAttachmentWorker : BaseHttpCilentWorker
+	public abstract class BaseHttpAttachmentWorker : BaseHttpClientWorker
 	{
 		private AttachmentInfo m_attachment;
 

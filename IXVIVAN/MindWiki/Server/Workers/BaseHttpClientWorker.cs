@@ -7,7 +7,7 @@ namespace IXVIVAN.MindWiki.Server.Workers
 	/// <summary>
 	/// Base for HTTP workers that need a resource provider for their messages.
 	/// </summary>
-	public abstract class BaseHttpCilentWorker : BaseWorker, IHttpClientWorker
+	public abstract class BaseHttpClientWorker : BaseWorker, IHttpClientWorker
 	{
 		IResourceProvider m_rp;
 		public IResourceProvider ResourceProvider{
@@ -18,7 +18,7 @@ namespace IXVIVAN.MindWiki.Server.Workers
 			}
 		}
 
-		protected BaseHttpCilentWorker(IResourceProvider rp){
+		protected BaseHttpClientWorker(IResourceProvider rp){
 			m_rp = rp;
 		}
 	}

@@ -317,13 +317,13 @@ namespace IXVIVAN.MindMap.Visitor
                 {
                     if (m_LCNHs.Count > 0)
                     {
-                        LCNH = MindMapper.GetFloatSafely(m_LCNHs, m_depth) + (node.GetChildrenCount(true) - 1) * 2.0f;
+                        LCNH = MindMapper.GetFloatSafely(m_LCNHs, m_depth) + (node.GetChildrenCount(true) - 1) * MindMapConstants.DEFAULT_NODE_GAP_H;
                         node.LCNH = LCNH;
                     }
 
                     if (m_RCNHs.Count > 0)
                     {
-                        RCNH = MindMapper.GetFloatSafely(m_RCNHs, m_depth) + (node.GetChildrenCount(false) - 1) * 2.0f;
+                        RCNH = MindMapper.GetFloatSafely(m_RCNHs, m_depth) + (node.GetChildrenCount(false) - 1) * MindMapConstants.DEFAULT_NODE_GAP_H;
                         node.RCNH = RCNH;
                     }
                 }
@@ -336,7 +336,7 @@ namespace IXVIVAN.MindMap.Visitor
                 // A collapsed node reports 0 even when it has children.
                 if (node.HasChildren() && node.IsExpanded)
                 {
-                    LCNH = MindMapper.GetFloatSafely(m_LCNHs, m_depth) + (node.GetChildrenCount() - 1) * 2.0f;
+                    LCNH = MindMapper.GetFloatSafely(m_LCNHs, m_depth) + (node.GetChildrenCount() - 1) * MindMapConstants.DEFAULT_NODE_GAP_H;
                     node.LCNH = LCNH;
                 }
                 else
@@ -361,7 +361,7 @@ namespace IXVIVAN.MindMap.Visitor
             {
                 if (node.HasChildren() && node.IsExpanded)
                 {
-                    RCNH = MindMapper.GetFloatSafely(m_RCNHs, m_depth) + (node.GetChildrenCount() - 1) * 2.0f;
+                    RCNH = MindMapper.GetFloatSafely(m_RCNHs, m_depth) + (node.GetChildrenCount() - 1) * MindMapConstants.DEFAULT_NODE_GAP_H;
                     node.RCNH = RCNH;
                 }
                 else
@@ -427,21 +427,21 @@ namespace IXVIVAN.MindMap.Visitor
 			{
 				if (node.IsLeft)
 				{
-					posX = parentBounds.Left - 7.0f - bounds.Width;
+					posX = parentBounds.Left - MindMapConstants.DEFAULT_NODE_GAP_W - bounds.Width;
 					// Centres the node inside its own children's band when that band is taller
 					// than the node.
 					posY = parentBounds.Y + parentBounds.Height / 2.0f - parentNode.LCNH / 2.0f + MindMapper.GetFloatSafely(m_offsetYL, m_depth)
                         + (bounds.Height < node.LCNH ? node.LCNH / 2.0f - bounds.Height / 2.0f : 0.0f);
 
-					MindMapper.AddFloatSafely(m_offsetYL, m_depth, (bounds.Height > node.LCNH ? bounds.Height : node.LCNH) + 2.0f);
+					MindMapper.AddFloatSafely(m_offsetYL, m_depth, (bounds.Height > node.LCNH ? bounds.Height : node.LCNH) + MindMapConstants.DEFAULT_NODE_GAP_H);
 				}
                 else
                 {
-                    posX = parentBounds.Left + parentBounds.Width + 7.0f;
+                    posX = parentBounds.Left + parentBounds.Width + MindMapConstants.DEFAULT_NODE_GAP_W;
                     posY = parentBounds.Y + parentBounds.Height / 2.0f - parentNode.RCNH / 2.0f + MindMapper.GetFloatSafely(m_offsetYR, m_depth)
                         + (bounds.Height < node.RCNH ? node.RCNH / 2.0f - bounds.Height / 2.0f : 0.0f);
 
-                    MindMapper.AddFloatSafely(m_offsetYR, m_depth, (bounds.Height > node.RCNH ? bounds.Height : node.RCNH) + 2.0f);
+                    MindMapper.AddFloatSafely(m_offsetYR, m_depth, (bounds.Height > node.RCNH ? bounds.Height : node.RCNH) + MindMapConstants.DEFAULT_NODE_GAP_H);
 				}
 
 				float offsetX;

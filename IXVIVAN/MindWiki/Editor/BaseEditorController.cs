@@ -46,7 +46,7 @@ namespace IXVIVAN.MindWiki.Editor
 		{
 			// Each new content editor forwards its dirty flag to the document model. No handler is
 			// removed on ContentEditorRemoved.
-			e.ContentEditor.Model.DirtyChanged += new DirtyChangedEventHandler(OnContentDirtyChagned);
+			e.ContentEditor.Model.DirtyChanged += new DirtyChangedEventHandler(OnContentDirtyChanged);
 			m_model.IsDirty = true;
 		}
 
@@ -59,7 +59,7 @@ namespace IXVIVAN.MindWiki.Editor
 		/// Copies the content's flag directly, so a content becoming clean also marks the whole
 		/// document clean, even if other contents are still dirty.
 		/// </summary>
-		private void OnContentDirtyChagned(object sender, DirtyChangedEventArgs e)
+		private void OnContentDirtyChanged(object sender, DirtyChangedEventArgs e)
 		{
 			m_model.IsDirty = e.IsDirty;
 		}
@@ -108,7 +108,7 @@ namespace IXVIVAN.MindWiki.Editor
 			ContentEditor.IContentEditor selectedEditor = m_model.SelectedContentEditor;
 			if(null != selectedEditor)
 			{
-				((IPrintable)selectedEditor).PrintPreview();
+				selectedEditor.PrintPreview();
 			}
 		}
 
@@ -117,7 +117,7 @@ namespace IXVIVAN.MindWiki.Editor
 			ContentEditor.IContentEditor selectedEditor = m_model.SelectedContentEditor;
 			if(null != selectedEditor)
 			{
-				((IPrintable)selectedEditor).Print();
+				selectedEditor.Print();
 			}
 		}
 
@@ -208,7 +208,7 @@ namespace IXVIVAN.MindWiki.Editor
 			contentEditor.Logger = m_logger;
 			contentEditor.Controller.Logger = m_logger;
 			// The symbol provider is set only for controllers that implement ISymbolEnabled.
-			if((contentEditor.Controller as IXVIVAN.Images.ISymbolEnabled) is IXVIVAN.Images.ISymbolEnabled){
+			if(contentEditor.Controller is IXVIVAN.Images.ISymbolEnabled){
 				(contentEditor.Controller as IXVIVAN.Images.ISymbolEnabled).SymbolProvider = m_model.SymbolProvider;
 			}
 			contentEditor.Controller.OnCreated();

@@ -129,7 +129,7 @@ namespace IXVIVAN.MindMap
                 if (GetCaretPos(ref pnt))
                 {
                     int result = SendMessage(handle, 0x00D7 /*EM_CHARFROMPOS*/, 0, pnt.X + (pnt.Y << 16));
-                    caretPosition = ((int)result) & 0x0000FFFF;
+                    caretPosition = result & 0x0000FFFF;
                 }
 
                 return caretPosition;
@@ -138,7 +138,7 @@ namespace IXVIVAN.MindMap
             {
                 IntPtr handle = m_mmc.InputBox.Handle;
                 int result = SendMessage(handle, 0x00D6 /*EM_POSFROMCHAR*/, value, 0);
-                Point pnt = new Point((int)(result & 0x0000FFFF), (int)(result >> 16));
+                Point pnt = new Point(result & 0x0000FFFF, result >> 16);
                 SetCaretPos(pnt.X, pnt.Y);
             }
         }
@@ -166,7 +166,7 @@ namespace IXVIVAN.MindMap
         private void Init()
         {
             Model.MindMapControl = m_mmc;
-            Model.Bounds = new RectangleF(0, 0, 400, 300);
+            Model.Bounds = new RectangleF(0, 0, MindMapConstants.DEFAULT_CANVAS_W, MindMapConstants.DEFAULT_CANVAS_H);
             Model.MeasureUnit = GraphicsUnit.Millimeter;
             Model.ShapeHandlesStyle = HandlesStyle.HatchHandles3;
             Model.AlignToGrid = false;
@@ -420,8 +420,8 @@ namespace IXVIVAN.MindMap
 
         public void TextBoxToFit()
         {
-            Graphics cod = (m_mmc as Control).CreateGraphics();
-            SizeF size = cod.MeasureString(m_mmc.InputBox.Text, m_mmc.InputBox.Font);
+            Graphics graphics = (m_mmc as Control).CreateGraphics();
+            SizeF size = graphics.MeasureString(m_mmc.InputBox.Text, m_mmc.InputBox.Font);
             int w = m_mmc.InputBox.Width;
 
             w = (int)size.Width + 50;
@@ -452,46 +452,46 @@ namespace IXVIVAN.MindMap
 
         private MindMapNode NewNode()
         {
-            return NewNode(0xa, 0xa, 40, 30, "");
+            return NewNode(MindMapConstants.DEFAULT_NODE_X, MindMapConstants.DEFAULT_NODE_Y, MindMapConstants.DEFAULT_NODE_W, MindMapConstants.DEFAULT_NODE_H, "");
         }
 
         private MindMapNode NewNode(string text)
         {
-            return NewNode(0xa, 0xa, 40, 30, text);
+            return NewNode(MindMapConstants.DEFAULT_NODE_X, MindMapConstants.DEFAULT_NODE_Y, MindMapConstants.DEFAULT_NODE_W, MindMapConstants.DEFAULT_NODE_H, text);
         }
 
         private MindMapNode NewNode(float x, float y, float w, float h, string text)
         {
-            MindMapNode imm = new MindMapNode();
-            imm.Bounds = new RectangleF(x, y, w, h);
-            imm.Text = text;
-            imm.IsExpanded = true;
+            MindMapNode node = new MindMapNode();
+            node.Bounds = new RectangleF(x, y, w, h);
+            node.Text = text;
+            node.IsExpanded = true;
 
-            imm.IsLeft = IsChildLeft(null);
+            node.IsLeft = IsChildLeft(null);
 
-            Model.Nodes.Add(imm);
+            Model.Nodes.Add(node);
 
-            return imm;
+            return node;
         }
 
         private MindMapNode AddRootNodeInternal(float x, float y, float w, float h, string text, PictureInfo pi)
         {
-            MindMapNode imm = NewNode(x, y, w, h, text);
+            MindMapNode node = NewNode(x, y, w, h, text);
 
             if (pi != null)
             {
-                LoadImageFromPictureInfo(imm, pi);
+                LoadImageFromPictureInfo(node, pi);
             }
             else
             {
-                imm.ImageType = NodeImageType.Bundled;
-                imm.ImageFileName = "OpenClipArts\\topic\\topic.png";
-                LoadImage(imm);
+                node.ImageType = NodeImageType.Bundled;
+                node.ImageFileName = "OpenClipArts\\topic\\topic.png";
+                LoadImage(node);
             }
 
-            SetNodeProps(imm);
+            SetNodeProps(node);
 
-            return imm;
+            return node;
         }
 
         private void CollapseChildren(MindMapNode parent)
@@ -686,8 +686,8 @@ namespace IXVIVAN.MindMap
             textBox.Text = node.Text;
             
             float newFontSize = node.Font.SizeInPoints * 4 * (View.ZoomFactor / 100);
-            Font caLink = new Font(node.Font.FontFamily, newFontSize);
-            textBox.Font = caLink;
+            Font editFont = new Font(node.Font.FontFamily, newFontSize);
+            textBox.Font = editFont;
 
             textBox.Location = new Point(rect.X + 1, rect.Y + 1);
 
@@ -785,23 +785,23 @@ namespace IXVIVAN.MindMap
 
         public MindMapNode AddRootNode()
         {
-            float x = m_mmc.Model.Bounds.X + m_mmc.Model.Bounds.Width / 2 - 20;
-            float y = m_mmc.Model.Bounds.Y + m_mmc.Model.Bounds.Height / 2 - 15;
-            return AddRootNodeInternal(x, y, 40.0F, 30.0F, "", null);
+            float x = m_mmc.Model.Bounds.X + m_mmc.Model.Bounds.Width / 2 - MindMapConstants.DEFAULT_ROOT_NODE_W / 2;
+            float y = m_mmc.Model.Bounds.Y + m_mmc.Model.Bounds.Height / 2 - MindMapConstants.DEFAULT_ROOT_NODE_H / 2;
+            return AddRootNodeInternal(x, y, MindMapConstants.DEFAULT_ROOT_NODE_W, MindMapConstants.DEFAULT_ROOT_NODE_H, "", null);
         }
 
         public MindMapNode AddRootNode(string text)
         {
-            float x = m_mmc.Model.Bounds.X + m_mmc.Model.Bounds.Width / 2 - 20;
-            float y = m_mmc.Model.Bounds.Y + m_mmc.Model.Bounds.Height / 2 - 15;
-            return AddRootNodeInternal(x, y, 40.0F, 30.0F, text, null);
+            float x = m_mmc.Model.Bounds.X + m_mmc.Model.Bounds.Width / 2 - MindMapConstants.DEFAULT_ROOT_NODE_W / 2;
+            float y = m_mmc.Model.Bounds.Y + m_mmc.Model.Bounds.Height / 2 - MindMapConstants.DEFAULT_ROOT_NODE_H / 2;
+            return AddRootNodeInternal(x, y, MindMapConstants.DEFAULT_ROOT_NODE_W, MindMapConstants.DEFAULT_ROOT_NODE_H, text, null);
         }
 
         public MindMapNode AddRootNode(string text, PictureInfo pi)
         {
-            float x = m_mmc.Model.Bounds.X + m_mmc.Model.Bounds.Width / 2 - 20;
-            float y = m_mmc.Model.Bounds.Y + m_mmc.Model.Bounds.Height / 2 - 15;
-            return AddRootNodeInternal(x, y, 40.0F, 30.0F, text, pi);
+            float x = m_mmc.Model.Bounds.X + m_mmc.Model.Bounds.Width / 2 - MindMapConstants.DEFAULT_ROOT_NODE_W / 2;
+            float y = m_mmc.Model.Bounds.Y + m_mmc.Model.Bounds.Height / 2 - MindMapConstants.DEFAULT_ROOT_NODE_H / 2;
+            return AddRootNodeInternal(x, y, MindMapConstants.DEFAULT_ROOT_NODE_W, MindMapConstants.DEFAULT_ROOT_NODE_H, text, pi);
         }
 
         public MindMapNode AddChildNode()
@@ -1328,7 +1328,7 @@ namespace IXVIVAN.MindMap
 
             node.IconNode.AddIcon(new MindMapIcon(iconKey, iconImage));
 
-            RectangleF iconSize = new RectangleF(0, 0, (iconImage.Width / 4), (iconImage.Height / 4));
+            RectangleF iconSize = new RectangleF(0, 0, (iconImage.Width / MindMapConstants.DefaultIconNodeScale), (iconImage.Height / MindMapConstants.DefaultIconNodeScale));
             node.IconNode.Resize(node.IconNode.Bounds.Width + iconSize.Width, node.IconNode.Bounds.Height);
             node.IconNode.Move(node.IconNode.Bounds.X - iconSize.Width, node.IconNode.Bounds.Y);
             
@@ -1343,9 +1343,9 @@ namespace IXVIVAN.MindMap
         {
             if (node.IconNode != null)
             {
-                RectangleF c = new RectangleF(0, 0, (iconImage.Width / 4), (iconImage.Height / 4));
-                node.IconNode.Resize(node.IconNode.Bounds.Width - c.Width, node.IconNode.Bounds.Height);
-                node.IconNode.Move(node.IconNode.Bounds.X + c.Width, node.IconNode.Bounds.Y);
+                RectangleF iconSize = new RectangleF(0, 0, (iconImage.Width / MindMapConstants.DefaultIconNodeScale), (iconImage.Height / MindMapConstants.DefaultIconNodeScale));
+                node.IconNode.Resize(node.IconNode.Bounds.Width - iconSize.Width, node.IconNode.Bounds.Height);
+                node.IconNode.Move(node.IconNode.Bounds.X + iconSize.Width, node.IconNode.Bounds.Y);
 
                 node.IconNode.RemoveIcon(iconKey);
                 if (node.IconNode.IconsCount == 0)
@@ -1530,13 +1530,13 @@ namespace IXVIVAN.MindMap
 
         public void AdjustCanvasBounds()
         {
-            GraphicsPath b = new GraphicsPath();
+            GraphicsPath path = new GraphicsPath();
             int nodeCount = 0;
             foreach (DiagramNode node in Model.Nodes)
             {
                 if ((node is MindMapNode) && node.Visible)
                 {
-                    b.AddRectangle(node.Bounds);
+                    path.AddRectangle(node.Bounds);
                     nodeCount++;
                 }
             }
@@ -1544,9 +1544,9 @@ namespace IXVIVAN.MindMap
             if (nodeCount > 0)
             {
                 float offset = 25;
-                b.AddRectangle(new RectangleF(b.GetBounds().X - offset, b.GetBounds().Y - offset, b.GetBounds().Width + (offset * 2), b.GetBounds().Height + (offset * 2)));
-                b.AddRectangle(new RectangleF(b.GetBounds().X + b.GetBounds().Width / 2 - 200, b.GetBounds().Y + b.GetBounds().Height / 2 - 150, 400, 300));
-                Model.Bounds = b.GetBounds();
+                path.AddRectangle(new RectangleF(path.GetBounds().X - offset, path.GetBounds().Y - offset, path.GetBounds().Width + (offset * 2), path.GetBounds().Height + (offset * 2)));
+                path.AddRectangle(new RectangleF(path.GetBounds().X + path.GetBounds().Width / 2 - MindMapConstants.DEFAULT_CANVAS_W / 2, path.GetBounds().Y + path.GetBounds().Height / 2 - MindMapConstants.DEFAULT_CANVAS_H / 2, MindMapConstants.DEFAULT_CANVAS_W, MindMapConstants.DEFAULT_CANVAS_H));
+                Model.Bounds = path.GetBounds();
             }
         }
 
@@ -1615,7 +1615,7 @@ namespace IXVIVAN.MindMap
 
             CreateAttachmentsPath();
             Model.ClearAll();
-            Model.Bounds = new RectangleF(0, 0, 400, 300);
+            Model.Bounds = new RectangleF(0, 0, MindMapConstants.DEFAULT_CANVAS_W, MindMapConstants.DEFAULT_CANVAS_H);
             UpdateScrollBars();
             ScrollToCenter();
 
@@ -1629,9 +1629,9 @@ namespace IXVIVAN.MindMap
 
         public void SaveToMWFile(string filename)
         {
-            MindMapTreeElements ee = new MindMapTreeElements(this);
+            MindMapTreeElements elements = new MindMapTreeElements(this);
             XmlDocument doc = new XmlDocument();
-            ee.Traverse(new MindMapToMWFileTreeWalker(Model, doc));
+            elements.Traverse(new MindMapToMWFileTreeWalker(Model, doc));
             doc.Save(filename);
         }
 
@@ -1722,67 +1722,67 @@ namespace IXVIVAN.MindMap
                 {
                     if (dn is MindMapNode)
                     {
-                        MindMapNode imm = (dn as MindMapNode);
-                        imm.Expand();
-                        imm.IsExpanded = true;
-                        ExpandNode(imm);
-                        imm.Visible = true;
+                        MindMapNode node = (dn as MindMapNode);
+                        node.Expand();
+                        node.IsExpanded = true;
+                        ExpandNode(node);
+                        node.Visible = true;
 
-                        if (!imm.IsRoot())
+                        if (!node.IsRoot())
                         {
-                            imm.IncomingLinks[0].Visible = true;
+                            node.IncomingLinks[0].Visible = true;
                         }
 
-                        if (imm.IsRoot())
+                        if (node.IsRoot())
                         {
-                            SetNodeProps(imm);
+                            SetNodeProps(node);
                         }
                         else
                         {
-                            SetChildNodeLinkProps(imm.GetParent(), imm);
+                            SetChildNodeLinkProps(node.GetParent(), node);
                         }
 
-                        AdjustNodeBounds(imm);
+                        AdjustNodeBounds(node);
 
-                        if (imm.ImageType != NodeImageType.None)
+                        if (node.ImageType != NodeImageType.None)
                         {
-                            nodesToUpdate.Add(imm);
+                            nodesToUpdate.Add(node);
                         }
 
-                        if (!imm.IsRoot())
+                        if (!node.IsRoot())
                         {
-                            if (imm.HasChildren())
+                            if (node.HasChildren())
                             {
-                                nodesToUpdate.Add(imm);
+                                nodesToUpdate.Add(node);
                             }
                         }
 
-                        if (imm.UrlNode == null)
+                        if (node.UrlNode == null)
                         {
-                            if (IsUrl(imm.Text))
+                            if (IsUrl(node.Text))
                             {
-                                nodesToUpdate.Add(imm);
+                                nodesToUpdate.Add(node);
                             }
                         }
                     }
                 }
 
-                foreach (MindMapNode imm2 in nodesToUpdate)
+                foreach (MindMapNode node in nodesToUpdate)
                 {
-                    UpdateAdditionalNodeProps(imm2);
-                    if (!imm2.IsRoot())
+                    UpdateAdditionalNodeProps(node);
+                    if (!node.IsRoot())
                     {
-                        if (imm2.HasChildren())
+                        if (node.HasChildren())
                         {
-                            AttachExpandable(imm2);
+                            AttachExpandable(node);
                         }
                     }
 
-                    if (imm2.UrlNode == null)
+                    if (node.UrlNode == null)
                     {
-                        if (IsUrl(imm2.Text))
+                        if (IsUrl(node.Text))
                         {
-                            AttachUrl(imm2, imm2.Text);
+                            AttachUrl(node, node.Text);
                         }
                     }
                 }
@@ -1804,7 +1804,7 @@ namespace IXVIVAN.MindMap
             MindMapControl.ResumeLayout();
         }
 
-        public void LoadMindMap(string filename, IGenericClassFactory<IWorkerManagerDialog> pdf)
+        public void LoadMindMap(string filename, IGenericClassFactory<IWorkerManagerDialog> factory)
         {
             bool skipLoad = false;
             if (filename == null)
@@ -1823,7 +1823,7 @@ namespace IXVIVAN.MindMap
 
             if (Path.GetExtension(filename) == MindMapConstants.FILE_EXT_MW)
             {
-                skipLoad = LoadFromMWFile(filename, pdf);
+                skipLoad = LoadFromMWFile(filename, factory);
             }
             else if (Path.GetExtension(filename) == MindMapConstants.FILE_EXT_FC5 || Path.GetExtension(filename) == MindMapConstants.FILE_EXT_XML)
             {
@@ -1836,12 +1836,12 @@ namespace IXVIVAN.MindMap
                 }
                 else
                 {
-                    skipLoad = LoadFromMWFile(filename, pdf);
+                    skipLoad = LoadFromMWFile(filename, factory);
                 }
             }
             else if (Path.GetExtension(filename) == MindMapConstants.FILE_EXT_FREEMIND)
             {
-                skipLoad = LoadFromFreemindFile(filename, pdf);
+                skipLoad = LoadFromFreemindFile(filename, factory);
             }
             else
             {
@@ -2038,7 +2038,7 @@ namespace IXVIVAN.MindMap
                 MindMapNode parent = active as MindMapNode;
                 MindMapNode added = null;
 
-                if (!View.PasteFromClipboard(0xa, 0xa, true))
+                if (!View.PasteFromClipboard(MindMapConstants.DEFAULT_PASTE_OFFSET_X, MindMapConstants.DEFAULT_PASTE_OFFSET_Y, true))
                 {
                     Logger.Fatal(m_rp.GetString("MSG_CANNOT_PASTE"));
                     View.ResumeLayout();
@@ -2129,34 +2129,34 @@ namespace IXVIVAN.MindMap
         public void SetZoomBySlider(float slideValue)
         {
             float zoom = 0.0f;
-            float const1 = ((10.0f - 100.0f) / (0 - 200));
-            float const2 = ((100.0f - 400.0f) / (200 - 400));
+            float lowerSlope = ((MindMapConstants.ZOOM_FACTOR_MIN - MindMapConstants.ZOOM_FACTOR_CENTER) / (MindMapConstants.ZOOM_SLIDER_MIN - MindMapConstants.ZOOM_SLIDER_CENTER));
+            float upperSlope = ((MindMapConstants.ZOOM_FACTOR_CENTER - MindMapConstants.ZOOM_FACTOR_MAX) / (MindMapConstants.ZOOM_SLIDER_CENTER - MindMapConstants.ZOOM_SLIDER_MAX));
 
-            if (slideValue < 200.0f)
+            if (slideValue < MindMapConstants.ZOOM_SLIDER_CENTER)
             {
-                if (slideValue < 0.0f)
+                if (slideValue < MindMapConstants.ZOOM_SLIDER_MIN)
                 {
-                    zoom = 10.0f;
+                    zoom = MindMapConstants.ZOOM_FACTOR_MIN;
                 }
                 else
                 {
-                    zoom = const1 * (slideValue - 0) + 10.0f;
+                    zoom = lowerSlope * (slideValue - MindMapConstants.ZOOM_SLIDER_MIN) + MindMapConstants.ZOOM_FACTOR_MIN;
                 }
             }
-            else if (slideValue > 200.0f)
+            else if (slideValue > MindMapConstants.ZOOM_SLIDER_CENTER)
             {
-                if (slideValue > 400.0f)
+                if (slideValue > MindMapConstants.ZOOM_SLIDER_MAX)
                 {
-                    zoom = 400.0f;
+                    zoom = MindMapConstants.ZOOM_FACTOR_MAX;
                 }
                 else
                 {
-                    zoom = const2 * (slideValue - 200) + 100.0f;
+                    zoom = upperSlope * (slideValue - MindMapConstants.ZOOM_SLIDER_CENTER) + MindMapConstants.ZOOM_FACTOR_CENTER;
                 }
             }
             else
             {
-                zoom = 100.0f;
+                zoom = MindMapConstants.ZOOM_FACTOR_CENTER;
             }
 
             View.ZoomFactor = zoom;
@@ -2166,34 +2166,34 @@ namespace IXVIVAN.MindMap
         {
             float zoom = View.ZoomFactor;
             float slideValue = 0;
-            float const1 = ((200 - 0) / (100.0f - 10.0f));
-            float const2 = ((200 - 400) / (100.0f - 400.0f));
+            float lowerSlope = ((MindMapConstants.ZOOM_SLIDER_CENTER - MindMapConstants.ZOOM_SLIDER_MIN) / (MindMapConstants.ZOOM_FACTOR_CENTER - MindMapConstants.ZOOM_FACTOR_MIN));
+            float upperSlope = ((MindMapConstants.ZOOM_SLIDER_CENTER - MindMapConstants.ZOOM_SLIDER_MAX) / (MindMapConstants.ZOOM_FACTOR_CENTER - MindMapConstants.ZOOM_FACTOR_MAX));
 
-            if (zoom < 100.0f)
+            if (zoom < MindMapConstants.ZOOM_FACTOR_CENTER)
             {
-                if (zoom < 10.0f)
+                if (zoom < MindMapConstants.ZOOM_FACTOR_MIN)
                 {
-                    slideValue = 0.0f;
+                    slideValue = MindMapConstants.ZOOM_SLIDER_MIN;
                 }
                 else
                 {
-                    slideValue = const1 * (View.ZoomFactor - 10.0f) + 0.0f;
+                    slideValue = lowerSlope * (View.ZoomFactor - MindMapConstants.ZOOM_FACTOR_MIN) + MindMapConstants.ZOOM_SLIDER_MIN;
                 }
             }
-            else if (zoom > 100.0f)
+            else if (zoom > MindMapConstants.ZOOM_FACTOR_CENTER)
             {
-                if (zoom > 400.0f)
+                if (zoom > MindMapConstants.ZOOM_FACTOR_MAX)
                 {
-                    slideValue = 400;
+                    slideValue = MindMapConstants.ZOOM_SLIDER_MAX;
                 }
                 else
                 {
-                    slideValue = const2 * (View.ZoomFactor - 100.0f) + 200;
+                    slideValue = upperSlope * (View.ZoomFactor - MindMapConstants.ZOOM_FACTOR_CENTER) + MindMapConstants.ZOOM_SLIDER_CENTER;
                 }
             }
             else
             {
-                slideValue = 200;
+                slideValue = MindMapConstants.ZOOM_SLIDER_CENTER;
             }
 
             return slideValue;
@@ -2213,13 +2213,13 @@ namespace IXVIVAN.MindMap
 
         public float CheckZoomRange(float zoomFactor)
         {
-            if (zoomFactor < 10.0f)
+            if (zoomFactor < MindMapConstants.ZOOM_FACTOR_MIN)
             {
-                zoomFactor = 10.0f;
+                zoomFactor = MindMapConstants.ZOOM_FACTOR_MIN;
             }
-            else if (zoomFactor > 400.0f)
+            else if (zoomFactor > MindMapConstants.ZOOM_FACTOR_MAX)
             {
-                zoomFactor = 400.0f;
+                zoomFactor = MindMapConstants.ZOOM_FACTOR_MAX;
             }
             return zoomFactor;
         }
@@ -2410,9 +2410,9 @@ namespace IXVIVAN.MindMap
                     {
                         if (pi != null && text != null)
                         {
-                            MindMapNode freeMindRoot = AddRootNode(text, pi);
-                            freeMindRoot.ImageSize = NodeImageSize.KeepRatio;
-                            freeMindRoot.ImageLayout = NodeImageLayout.AboveText;
+                            MindMapNode root = AddRootNode(text, pi);
+                            root.ImageSize = NodeImageSize.KeepRatio;
+                            root.ImageLayout = NodeImageLayout.AboveText;
                         }
                         else if (text != null && pi == null)
                         {
@@ -2464,10 +2464,10 @@ namespace IXVIVAN.MindMap
                 }
                 else if(action is GetRootNodeTextMindMapAction)
                 {
-                    string test = GetRootNodeText();
-                    if (test != null)
+                    string rootText = GetRootNodeText();
+                    if (rootText != null)
                     {
-                        (action as GetRootNodeTextMindMapAction).Property = test;
+                        (action as GetRootNodeTextMindMapAction).Property = rootText;
                         return ActionResult.Success;
                     }
                     else

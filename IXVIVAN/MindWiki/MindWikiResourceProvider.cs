@@ -16,9 +16,9 @@ namespace IXVIVAN.MindWiki
 			string retVal = toBeReplaced;
 			
 			System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex("\\$\\[([^\\]]*)\\]");
-			System.Text.RegularExpressions.MatchCollection matcheds = regex.Matches(toBeReplaced);
-			if(matcheds.Count > 0){
-				foreach(System.Text.RegularExpressions.Match match in matcheds){
+			System.Text.RegularExpressions.MatchCollection matches = regex.Matches(toBeReplaced);
+			if(matches.Count > 0){
+				foreach(System.Text.RegularExpressions.Match match in matches){
 					string resId = match.Groups[1].Value;
 					string replacement = IXVIVAN.Resources.MindWikiResources.GetString(resId);
 					// Replace changes every copy of a repeated token on the first match, so later

@@ -44,13 +44,13 @@ namespace IXVIVAN.MindMap.Visitor
             {
                 if (node.Name == "Node")
                 {
-                    MWFile10TreeElement c = new MWFile10TreeElement(node);
+                    MWFile10TreeElement element = new MWFile10TreeElement(node);
 
                     // Enter, Visit and Leave always run in this order for every element, so a
                     // walker can keep a depth stack.
-                    c.AcceptEnter(visitor);
-                    c.AcceptVisit(visitor);
-                    c.AcceptLeave(visitor);
+                    element.AcceptEnter(visitor);
+                    element.AcceptVisit(visitor);
+                    element.AcceptLeave(visitor);
                 }
             }
         }

@@ -19,11 +19,11 @@ namespace IXVIVAN.MindMap.WinForms
         {
         }
 
-        void IMindMapContextMenuStrip.Show(Point b)
+        void IMindMapContextMenuStrip.Show(Point position)
         {
-            // Binds to ContextMenuStrip.Show, not this explicit member, so it does not recurse; b
-            // is in screen coordinates.
-            this.Show(b);
+            // Binds to ContextMenuStrip.Show, not this explicit member, so it does not recurse;
+            // position is in screen coordinates.
+            this.Show(position);
         }
     }
 }

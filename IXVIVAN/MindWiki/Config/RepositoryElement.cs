@@ -44,14 +44,14 @@ namespace IXVIVAN.MindWiki.Config
 
 		public override XmlNode SaveToXmlNode(XmlDocumenter xd, XmlNode parentXmlNode)
 		{
-			XmlNode documentNode = xd.AppendChild(parentXmlNode, "Repository");
+			XmlNode repositoryNode = xd.AppendChild(parentXmlNode, "Repository");
 			// Written with the tag name Repository, so the parent must read that name back.
-			xd.AppendAttribute(documentNode, "Type", m_type);
+			xd.AppendAttribute(repositoryNode, "Type", m_type);
 
 			foreach(PropertyElement eachItem in m_properties){
-				eachItem.SaveToXmlNode(xd, documentNode);
+				eachItem.SaveToXmlNode(xd, repositoryNode);
 			}
-			return documentNode;
+			return repositoryNode;
 		}
 	}
 }

@@ -18,7 +18,7 @@ namespace IXVIVAN.MindWiki.ContentEditor
 		ContentInfo m_content;
 		string m_tempPath;
 		IResourceProvider m_rp;
-		IGenericClassFactory<IWorkerManagerDialog> m_pdf;
+		IGenericClassFactory<IWorkerManagerDialog> m_workerManagerDialogFactory;
 		bool m_isDirty;
 		IActionHandler m_clientActionHandler;
 		IMessageDialog m_msgDlg;
@@ -54,10 +54,10 @@ namespace IXVIVAN.MindWiki.ContentEditor
 		public IGenericClassFactory<IWorkerManagerDialog> WorkerManagerDialogFactory
 		{
 			get{
-				return m_pdf;
+				return m_workerManagerDialogFactory;
 			}
 			set{
-				m_pdf = value;
+				m_workerManagerDialogFactory = value;
 			}
 		}
 

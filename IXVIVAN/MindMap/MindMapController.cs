@@ -1269,7 +1269,7 @@ namespace IXVIVAN.MindMap
             {
                 node.UrlNode = new MindMapUrlNode();
                 node.UrlNode.ParentNode = node;
-                node.UrlNode.Bounds = new RectangleF(node.Bounds.Left + (node.Bounds.Width / 2) - 2.5f, node.Bounds.Top - 5f - 2, 5f, 5f);
+                node.UrlNode.Bounds = new RectangleF(node.Bounds.Left + (node.Bounds.Width / 2) - MindMapConstants.DEFAULT_URL_NODE_W / 2, node.Bounds.Top - MindMapConstants.DEFAULT_URL_NODE_H - MindMapConstants.DEFAULT_URL_NODE_GAP, MindMapConstants.DEFAULT_URL_NODE_W, MindMapConstants.DEFAULT_URL_NODE_H);
                 Model.Nodes.Add(node.UrlNode);
                 node.UrlNode.AttachTo(node, AttachToNode.BottomRight);
 
@@ -1297,7 +1297,7 @@ namespace IXVIVAN.MindMap
                 node.IconNode = new MindMapIconNode();
                 node.IconNode.ParentNode = node;
                 node.IconNode.Visible = node.Visible;
-                node.IconNode.Bounds = new RectangleF(node.Bounds.Left, node.Bounds.Top + (node.Bounds.Height / 2) - 2.5f, 0.01f, 5f);
+                node.IconNode.Bounds = new RectangleF(node.Bounds.Left, node.Bounds.Top + (node.Bounds.Height / 2) - MindMapConstants.DEFAULT_ICON_NODE_H / 2, 0.01f, MindMapConstants.DEFAULT_ICON_NODE_H);
                 Model.Nodes.Add(node.IconNode);
                 node.IconNode.AttachTo(node, AttachToNode.MiddleLeft);
                 
@@ -1385,12 +1385,12 @@ namespace IXVIVAN.MindMap
 
                 if (node.IsLeft)
                 {
-                    node.ExpandableNode.Bounds = new RectangleF(node.Bounds.Left - 0f - 5, node.Bounds.Top + node.Bounds.Height - 2.5f, 5f, 5f);
+                    node.ExpandableNode.Bounds = new RectangleF(node.Bounds.Left - MindMapConstants.DEFAULT_EXP_NODE_GAP - MindMapConstants.DEFAULT_EXP_NODE_W, node.Bounds.Top + node.Bounds.Height - MindMapConstants.DEFAULT_EXP_NODE_H / 2, MindMapConstants.DEFAULT_EXP_NODE_W, MindMapConstants.DEFAULT_EXP_NODE_H);
                     node.ExpandableNode.AttachTo(node, AttachToNode.MiddleLeft);
                 }
                 else
                 {
-                    node.ExpandableNode.Bounds = new RectangleF(node.Bounds.Left + node.Bounds.Width + 0f, node.Bounds.Top + node.Bounds.Height - 2.5f, 5f, 5f);
+                    node.ExpandableNode.Bounds = new RectangleF(node.Bounds.Left + node.Bounds.Width + MindMapConstants.DEFAULT_EXP_NODE_GAP, node.Bounds.Top + node.Bounds.Height - MindMapConstants.DEFAULT_EXP_NODE_H / 2, MindMapConstants.DEFAULT_EXP_NODE_W, MindMapConstants.DEFAULT_EXP_NODE_H);
                     node.ExpandableNode.AttachTo(node, AttachToNode.MiddleRight);
                 }
 

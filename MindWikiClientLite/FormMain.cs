@@ -86,7 +86,7 @@ namespace MindWikiClientLite
             m_model = new ClientModel();
             m_model.GenericFactory = new GenericFactory();
             IInputTextDialogFactory inputTextDialogFactory = new InputTextDialogFactory();
-            m_model.GenericFactory.Register(inputTextDialogFactory.CreatureType, inputTextDialogFactory.Create);
+            m_model.GenericFactory.Register(inputTextDialogFactory.CreatedType, inputTextDialogFactory.Create);
 
             // Created last because the controller receives the model with its GenericFactory
             // already set.

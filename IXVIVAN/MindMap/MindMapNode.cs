@@ -155,7 +155,7 @@ namespace IXVIVAN.MindMap
             get { return m_tempIconKeys; }
         }
 
-        public DragPosition DragPostion
+        public DragPosition DragPosition
         {
             get { return m_dragPosition; }
             set { m_dragPosition = value; }

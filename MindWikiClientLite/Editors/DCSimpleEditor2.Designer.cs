@@ -202,6 +202,6 @@ namespace MindWikiClientLite.Editors
         private IXVIVAN.MindWiki.Editor.IEditorController m_controller;
         private IXVIVAN.MindWiki.Editor.IEditorModel m_model;
         private MindWikiClientLite.ContentEditors.DCSimpleContentEditorList m_cel;
-        private MindWikiClientLite.Panels.DCAttachments m_attachements;
+        private MindWikiClientLite.Panels.DCAttachments m_attachments;
     }
 }

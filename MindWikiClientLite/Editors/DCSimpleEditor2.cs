@@ -60,7 +60,7 @@ namespace MindWikiClientLite.Editors
 
             // The panel is created but not shown; ShowAttachments docks it on the right on demand
             // and needs Load to have run first.
-            m_attachements = new DCAttachments();
+            m_attachments = new DCAttachments();
         }
 
         private void DCSimpleEditor_FormClosing(Object sender, FormClosingEventArgs e)
@@ -116,7 +116,7 @@ namespace MindWikiClientLite.Editors
 
         public IXVIVAN.MindWiki.Panel.IAttachmentsPanel AttachmentsPanel
         {
-            get { return m_attachements; }
+            get { return m_attachments; }
         }
 
         /// <summary>
@@ -162,7 +162,7 @@ namespace MindWikiClientLite.Editors
 
         public void ShowAttachments()
         {
-            m_attachements.Show(dockPanelMain, DockState.DockRight);
+            m_attachments.Show(dockPanelMain, DockState.DockRight);
         }
 
         /// <summary>

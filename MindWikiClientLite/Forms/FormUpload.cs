@@ -167,7 +167,7 @@ namespace MindWikiClientLite.Forms
         {
             foreach (AttachmentInfo attachment in m_model.Attachments)
             {
-                AddAttachement(attachment);
+                AddAttachment(attachment);
             }
         }
 
@@ -216,7 +216,7 @@ namespace MindWikiClientLite.Forms
             }
         }
 
-        public void AddAttachement(AttachmentInfo attachment)
+        public void AddAttachment(AttachmentInfo attachment)
         {
             ListViewItem item = new ListViewItem(attachment.Filename);
             item.SubItems.Add(attachment.Comment);
@@ -224,7 +224,7 @@ namespace MindWikiClientLite.Forms
             listViewAttachments.Items.Add(item);
         }
 
-        public void RemoveAttachement(AttachmentInfo ai)
+        public void RemoveAttachment(AttachmentInfo ai)
         {
             foreach (ListViewItem item in listViewAttachments.Items)
             {

@@ -151,7 +151,7 @@ namespace IXVIVAN.MindMap.Event
 					// re-parents nothing.
 					if (m_dragNode != null)
 					{
-						m_dragNode.DragPostion = DragPosition.None;
+						m_dragNode.DragPosition = DragPosition.None;
 
 						View.Invalidate(View.DocToClient(m_dragNode.Bounds));
 					}
@@ -169,33 +169,33 @@ namespace IXVIVAN.MindMap.Event
 						{
 							if (point == PointAt.Left)
 							{
-								node.DragPostion = DragPosition.RootLeft;
+								node.DragPosition = DragPosition.RootLeft;
 							}
 							else if (point == PointAt.Right)
 							{
-								node.DragPostion = DragPosition.RootRight;
+								node.DragPosition = DragPosition.RootRight;
 							}
 						}
 						else if (node.IsLeft)
 						{
 							if (point == PointAt.Left)
 							{
-								node.DragPostion = DragPosition.LeftChildLeft;
+								node.DragPosition = DragPosition.LeftChildLeft;
 							}
 							else if (point == PointAt.Right)
 							{
-								node.DragPostion = DragPosition.LeftChildUp;
+								node.DragPosition = DragPosition.LeftChildUp;
 							}
 						}
 						else
 						{
 							if (point == PointAt.Left)
 							{
-								node.DragPostion = DragPosition.RightChildUp;
+								node.DragPosition = DragPosition.RightChildUp;
 							}
 							else if (point == PointAt.Right)
 							{
-								node.DragPostion = DragPosition.RightChildRight;
+								node.DragPosition = DragPosition.RightChildRight;
 							}
 						}
 
@@ -303,7 +303,7 @@ namespace IXVIVAN.MindMap.Event
 
 					if (m_dragNode != null)
 					{
-						if (m_dragNode.DragPostion != DragPosition.None
+						if (m_dragNode.DragPosition != DragPosition.None
 							&& !FoundChild(m_movingNode, m_dragNode))
 						{
 							bool autoLayout = m_controller.AutoLayout;
@@ -314,7 +314,7 @@ namespace IXVIVAN.MindMap.Event
 
 							MindMapLink link = new MindMapLink(Model);
 
-							switch (m_dragNode.DragPostion)
+							switch (m_dragNode.DragPosition)
 							{
 								case DragPosition.RootLeft:
 								case DragPosition.RootRight:
@@ -365,7 +365,7 @@ namespace IXVIVAN.MindMap.Event
 
 							if (m_dragNode.IsRoot())
 							{
-								left = (m_dragNode.DragPostion == DragPosition.RootLeft ? true : false);
+								left = (m_dragNode.DragPosition == DragPosition.RootLeft ? true : false);
 							}
 							else
 							{
@@ -405,7 +405,7 @@ namespace IXVIVAN.MindMap.Event
 							m_controller.UpdateScrollBars();
 						}
 
-						m_dragNode.DragPostion = DragPosition.None;
+						m_dragNode.DragPosition = DragPosition.None;
 						View.Invalidate(View.DocToClient(m_dragNode.Bounds));
 
 						m_dragNode = null;

@@ -5,7 +5,7 @@ namespace IXVIVAN.MindWiki.Forms
 	public  abstract class BaseInputTextDialogFactory : IInputTextDialogFactory
 	{
 		public abstract Object Create();
-		public Type CreatureType
+		public Type CreatedType
 		{
 			get { return typeof(IInputTextDialog); }
 		}

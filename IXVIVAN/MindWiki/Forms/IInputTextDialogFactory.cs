@@ -3,11 +3,11 @@ using System;
 namespace IXVIVAN.MindWiki.Forms
 {
 	/// <summary>
-	/// Creates the input text dialog for a generic factory that is asked for CreatureType.
+	/// Creates the input text dialog for a generic factory that is asked for CreatedType.
 	/// </summary>
 	public interface IInputTextDialogFactory
 	{
 		Object Create();
-		Type CreatureType { get; }
+		Type CreatedType { get; }
 	}
 }

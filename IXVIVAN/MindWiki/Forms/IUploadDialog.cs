@@ -20,7 +20,7 @@ namespace IXVIVAN.MindWiki.Forms
         /// </summary>
         List<AttachmentInfo> SelectedAttachments { get; }
         
-        void AddAttachement(AttachmentInfo attachment);
-        void RemoveAttachement(AttachmentInfo ai);
+        void AddAttachment(AttachmentInfo attachment);
+        void RemoveAttachment(AttachmentInfo ai);
     }
 }

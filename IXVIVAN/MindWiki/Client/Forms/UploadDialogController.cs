@@ -24,13 +24,13 @@ namespace IXVIVAN.MindWiki.Client.Forms {
 
         private void OnAttachmentRemoved(object sender, AttachmentEventArgs e) {
             foreach (AttachmentInfo info in e.Attachments) {
-                m_view.RemoveAttachement(info);
+                m_view.RemoveAttachment(info);
             }
         }
 
         private void OnAttachmentAdded(object sender, AttachmentEventArgs e) {
             foreach (AttachmentInfo info in e.Attachments) {
-                m_view.AddAttachement(info);
+                m_view.AddAttachment(info);
             }
         }
 

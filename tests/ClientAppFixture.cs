@@ -265,6 +265,17 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// Input for a control through its protected OnXxx method (the view, the text box, a
+        /// picture box), then the messages it posts.
+        /// </summary>
+        public static void Raise(Control control, string method, EventArgs e)
+        {
+            control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null)
+                .Invoke(control, new object[] { e });
+            Application.DoEvents();
+        }
+
         public static T Find<T>(Control control) where T : class
         {
             if (control is T)

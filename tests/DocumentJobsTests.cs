@@ -149,7 +149,7 @@ namespace Tests
                 PictureBox box = ClientAppFixture.Find<PictureBox>(drawing);
                 foreach (string method in new[] { "OnMouseDown", "OnMouseUp" })
                 {
-                    typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 20, 20, 0) });
+                    ClientAppFixture.Raise(box, method, new MouseEventArgs(MouseButtons.Left, 1, 20, 20, 0));
                 }
                 Assert.Equal(ActionResult.Success, editor.Controller.HandleAction(new SaveDocumentAction()));
                 drawing.AddEllipse(new Rectangle(10, 10, 60, 40));

@@ -38,17 +38,9 @@ namespace Tests
             m_host.Dispose();
         }
 
-        // The view and the text box get their input through the protected OnXxx methods.
-        private static void Raise(Control control, string method, EventArgs e)
-        {
-            control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null)
-                .Invoke(control, new object[] { e });
-            Application.DoEvents();
-        }
-
         private void Key(Keys key)
         {
-            Raise(m_host.Control.View, "OnKeyDown", new KeyEventArgs(key));
+            ClientAppFixture.Raise(m_host.Control.View, "OnKeyDown", new KeyEventArgs(key));
         }
 
         private MouseEventArgs Mouse(RectangleF docBounds, float xFraction)
@@ -86,15 +78,15 @@ namespace Tests
 
             Key(Keys.Insert);
             m_host.Control.InputBox.Text = "A";
-            Raise((Control)m_host.Control.InputBox, "OnKeyDown", new KeyEventArgs(Keys.Return));
+            ClientAppFixture.Raise((Control)m_host.Control.InputBox, "OnKeyDown", new KeyEventArgs(Keys.Return));
             Key(Keys.Return);
             m_host.Control.InputBox.Text = "B";
-            Raise((Control)m_host.Control.InputBox, "OnKeyDown", new KeyEventArgs(Keys.Return));
+            ClientAppFixture.Raise((Control)m_host.Control.InputBox, "OnKeyDown", new KeyEventArgs(Keys.Return));
             Assert.Equal("New Topic(A,B)", MindMapHost.Tree(root));
 
             // Escape drops a node just added
             Key(Keys.Insert);
-            Raise((Control)m_host.Control.InputBox, "OnKeyDown", new KeyEventArgs(Keys.Escape));
+            ClientAppFixture.Raise((Control)m_host.Control.InputBox, "OnKeyDown", new KeyEventArgs(Keys.Escape));
             Assert.Equal("New Topic(A,B)", MindMapHost.Tree(root));
             Assert.False(m_host.Control.InputBox.Visible);
             Assert.True(m_host.Control.View.Focused);
@@ -103,7 +95,7 @@ namespace Tests
             Assert.Equal("A", m_host.Controller.GetSelectedNode().Text);
             Key(Keys.F2);
             m_host.Control.InputBox.Text = "A2";
-            Raise((Control)m_host.Control.InputBox, "OnKeyDown", new KeyEventArgs(Keys.Return));
+            ClientAppFixture.Raise((Control)m_host.Control.InputBox, "OnKeyDown", new KeyEventArgs(Keys.Return));
             // X and V cut and paste only with Control
             Key(Keys.X);
             Key(Keys.V);
@@ -123,10 +115,10 @@ namespace Tests
             // the outer half of a side node makes the dragged node its child
             float outer = b.IsLeft ? 0.2f : 0.8f;
 
-            Raise(view, "OnMouseDown", Mouse(a.Bounds, 0.5f));
-            Raise(view, "OnMouseMove", Mouse(b.Bounds, 0.5f));
-            Raise(view, "OnMouseMove", Mouse(b.Bounds, outer));
-            Raise(view, "OnMouseUp", Mouse(b.Bounds, outer));
+            ClientAppFixture.Raise(view, "OnMouseDown", Mouse(a.Bounds, 0.5f));
+            ClientAppFixture.Raise(view, "OnMouseMove", Mouse(b.Bounds, 0.5f));
+            ClientAppFixture.Raise(view, "OnMouseMove", Mouse(b.Bounds, outer));
+            ClientAppFixture.Raise(view, "OnMouseUp", Mouse(b.Bounds, outer));
 
             Assert.Equal("New Topic(B(A(A1)))", MindMapHost.Tree(root));
             Assert.Equal(b.IsLeft, a.IsLeft);
@@ -139,11 +131,11 @@ namespace Tests
             MindMapNode a1 = m_host.AddChild(a, "A1");
             Control view = m_host.Control.View;
 
-            Raise(view, "OnMouseClick", Mouse(a.ExpandableNode.Bounds, 0.5f));
+            ClientAppFixture.Raise(view, "OnMouseClick", Mouse(a.ExpandableNode.Bounds, 0.5f));
             Assert.False(a.IsExpanded);
             Assert.False(a1.Visible);
 
-            Raise(view, "OnMouseClick", Mouse(a.ExpandableNode.Bounds, 0.5f));
+            ClientAppFixture.Raise(view, "OnMouseClick", Mouse(a.ExpandableNode.Bounds, 0.5f));
             Assert.True(a1.Visible);
         }
 
@@ -153,9 +145,9 @@ namespace Tests
             MindMapNode a = m_host.AddChild(m_host.Root, "A");
             Control view = m_host.Control.View;
 
-            Raise(view, "OnMouseDown", Mouse(a.Bounds, 0.5f));
-            Raise(view, "OnMouseDoubleClick", Mouse(a.Bounds, 0.5f));
-            Raise(view, "OnMouseUp", Mouse(a.Bounds, 0.5f));
+            ClientAppFixture.Raise(view, "OnMouseDown", Mouse(a.Bounds, 0.5f));
+            ClientAppFixture.Raise(view, "OnMouseDoubleClick", Mouse(a.Bounds, 0.5f));
+            ClientAppFixture.Raise(view, "OnMouseUp", Mouse(a.Bounds, 0.5f));
 
             Assert.Same(a, m_host.Controller.EditingNode);
             Assert.True(m_host.Control.InputBox.Visible);

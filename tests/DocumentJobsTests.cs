@@ -10,6 +10,7 @@ using IXVIVAN.Common.Action;
 using IXVIVAN.Common.Document;
 using IXVIVAN.Drawing;
 using IXVIVAN.MindMap.Action;
+using IXVIVAN.MindMap.WinForms;
 using IXVIVAN.MindWiki.Action;
 using IXVIVAN.MindWiki.ContentEditor;
 using IXVIVAN.MindWiki.Editor;
@@ -206,20 +207,43 @@ namespace Tests
         /// <summary>
         /// The question offers Yes, No and Cancel: No closes without saving, Cancel keeps the
         /// document open. Exit asks the same way (answered only with Cancel: the fixture's window
-        /// must stay).
+        /// must stay). Changed text stays to be saved after a click on a topic, which changes
+        /// nothing in the map.
         /// </summary>
         [Theory]
-        [InlineData(false, DialogResult.No, false)]
-        [InlineData(false, DialogResult.Cancel, true)]
-        [InlineData(true, DialogResult.Cancel, true)]
-        public void ClosingAChangedDocumentAsksFirst(bool exit, DialogResult answer, bool staysOpen)
+        [InlineData(false, DialogResult.No, false, false)]
+        [InlineData(false, DialogResult.Cancel, true, false)]
+        [InlineData(true, DialogResult.Cancel, true, false)]
+        [InlineData(false, DialogResult.Cancel, true, true)]
+        public void ClosingAChangedDocumentAsksFirst(bool exit, DialogResult answer, bool staysOpen, bool textThenClickOnTopic)
         {
             IEditor editor = null;
             bool offered = false;
-            m_app.RunWithDialogs(delegate
+            m_app.Run(delegate
             {
                 editor = m_app.NewDocument();
-                editor.Controller.HandleAction(new AddRootNodeMindMapAction("Unsaved", null));
+                if (!textThenClickOnTopic)
+                {
+                    editor.Controller.HandleAction(new AddRootNodeMindMapAction("Unsaved", null));
+                }
+            });
+            if (textThenClickOnTopic)
+            {
+                MindMapControl map = null;
+                m_app.Run(delegate
+                {
+                    ClientAppFixture.GetHtmlControl(editor).SetHtml("<html><body><p>Unsaved</p></body></html>");
+                    map = ClientAppFixture.Find<MindMapControl>((Control)ClientAppFixture.GetContentEditor(editor, ContentType.MindMap));
+                    Rectangle topic = map.View.DocToClient(map.Controller.Model.Nodes[0].Bounds);
+                    MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, topic.X + topic.Width / 2, topic.Y + topic.Height / 2, 0);
+                    ClientAppFixture.Raise(map.View, "OnMouseDown", click);
+                    ClientAppFixture.Raise(map.View, "OnMouseUp", click);
+                });
+                // the map's step ends when the window is idle
+                m_app.WaitFor(delegate { return !map.Controller.Model.Dirty; }, "the click's step to end");
+            }
+            m_app.RunWithDialogs(delegate
+            {
                 Assert.True(editor.Model.IsDirty);
                 if (exit)
                 {

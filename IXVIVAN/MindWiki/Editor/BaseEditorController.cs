@@ -56,12 +56,16 @@ namespace IXVIVAN.MindWiki.Editor
 		}
 
 		/// <summary>
-		/// Copies the content's flag directly, so a content becoming clean also marks the whole
-		/// document clean, even if other contents are still dirty.
+		/// The document stays dirty while any of its contents is dirty.
 		/// </summary>
 		private void OnContentDirtyChanged(object sender, DirtyChangedEventArgs e)
 		{
-			m_model.IsDirty = e.IsDirty;
+			bool isDirty = e.IsDirty;
+			foreach(ContentEditor.IContentEditor contentEditor in m_model.ContentEditors)
+			{
+				isDirty = isDirty || contentEditor.Model.IsDirty;
+			}
+			m_model.IsDirty = isDirty;
 		}
 
 		public abstract void OnEditorCreated(object sender, System.EventArgs e);
@@ -190,8 +194,7 @@ namespace IXVIVAN.MindWiki.Editor
 
 		public ContentEditor.IContentEditor NewContentEditor(ContentInfo content)
 		{
-			// Returns null on failure, so callers must check before use; LoadContents does not
-			// check.
+			// Returns null on failure, so callers must check before use.
 			ContentEditor.IContentEditor contentEditor = m_view.CreateContentEditor(content);
 			if(null == contentEditor){
 				m_logger.Fatal("Can't create content editor");

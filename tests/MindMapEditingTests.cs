@@ -122,6 +122,17 @@ namespace Tests
 
             Assert.Equal("New Topic(B(A(A1)))", MindMapHost.Tree(root));
             Assert.Equal(b.IsLeft, a.IsLeft);
+
+            // the inner half inserts it above the target, under the target's parent, with the
+            // link of that parent's level
+            MindMapNode a1 = (MindMapNode)a.OutgoingLinks[0].Destination;
+            ClientAppFixture.Raise(view, "OnMouseDown", Mouse(a1.Bounds, 0.5f));
+            ClientAppFixture.Raise(view, "OnMouseMove", Mouse(b.Bounds, 0.5f));
+            ClientAppFixture.Raise(view, "OnMouseMove", Mouse(b.Bounds, 1 - outer));
+            ClientAppFixture.Raise(view, "OnMouseUp", Mouse(b.Bounds, 1 - outer));
+
+            Assert.Equal("New Topic(A1,B(A))", MindMapHost.Tree(root));
+            Assert.Equal(b.IncomingLinks[0].Pen.Width, a1.IncomingLinks[0].Pen.Width);
         }
 
         [Fact]

@@ -388,7 +388,7 @@ namespace IXVIVAN.MindMap.Event
 								m_movingNode.IsLeft = left;
 							}
 
-							m_controller.SetChildNodeLinkProps(m_dragNode, m_movingNode);
+							m_controller.SetChildNodeLinkProps(m_movingNode.GetParent(), m_movingNode);
 							m_controller.AdjustNodeBounds(m_movingNode);
 							SetChildrenLeft(m_movingNode, left);
 							// Keeps the node drawn above its new link.

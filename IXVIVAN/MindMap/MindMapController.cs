@@ -2018,7 +2018,10 @@ namespace IXVIVAN.MindMap
                         AttachUrl(child, child.Text);
                     }
 
-                    AdjustNodeBounds(child);
+                    if (child != null)
+                    {
+                        AdjustNodeBounds(child);
+                    }
 
                     if (m_autoLayout)
                     {

@@ -83,6 +83,9 @@ namespace Tests
             DrareDorServer server = new DrareDorServer();
             manager.AddServer(server);
             Assert.False(manager.SetServer("NoSuchType"));
+            // a page tree made while no server is selected is disposed without one
+            Assert.Null(manager.Server);
+            new PageTreeController(null, null).OnDisposed();
 
             ConfigManager.Init(StaticLogManager.GetLogManager(), AppFolder, m_folder);
             ConfigManager.LoadServerConfig();

@@ -338,11 +338,13 @@ namespace IXVIVAN.MindWiki.Client {
         public void OnDisposed() {
             IServer server = ServerManager.Instance.Server;
             
-            server.Model.PageRemoved -= new PageRemovedEventHandler(OnPageRemoved);
-            server.Model.PageSaved -= new PageSavedEventHandler(OnPageSaved);
-            server.Model.PageTitleChanged -= new PageTitleChangedEventHandler(OnPageTitleChanged);
-            server.Model.PageMoved -= new PageMovedEventHandler(OnPageMoved);
-            server.Model.DraredorPageUpdated -= new EventHandler<PageEventArgs>(OnDraredorPageUpdated);
+            if (server != null) {
+                server.Model.PageRemoved -= new PageRemovedEventHandler(OnPageRemoved);
+                server.Model.PageSaved -= new PageSavedEventHandler(OnPageSaved);
+                server.Model.PageTitleChanged -= new PageTitleChangedEventHandler(OnPageTitleChanged);
+                server.Model.PageMoved -= new PageMovedEventHandler(OnPageMoved);
+                server.Model.DraredorPageUpdated -= new EventHandler<PageEventArgs>(OnDraredorPageUpdated);
+            }
             
             if (m_spaceList != null) {
                 m_spaceList.Model.SelectedSpaceChanged -= new SelectedSpaceChangedEventHandler(OnSelectedSpaceChanged);

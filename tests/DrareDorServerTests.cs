@@ -1,14 +1,20 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
 using IXVIVAN.Common;
 using IXVIVAN.Common.Action;
 using IXVIVAN.Common.WinForms.WorkerManagerDialog;
 using IXVIVAN.Common.Worker;
 using IXVIVAN.DrareDor.Server;
 using IXVIVAN.DrareDor.Server.Actions;
+using IXVIVAN.DrareDor.Server.Workers;
 using IXVIVAN.Logging;
 using IXVIVAN.MindWiki;
+using IXVIVAN.MindWiki.Server;
 using Xunit;
 
 namespace Tests
@@ -169,6 +175,66 @@ namespace Tests
 
             Assert.Null(m_server.Model.LastLoginConnection);
             Assert.Contains("Authentication failed", logger.Errors);
+        }
+
+        /// <summary>
+        /// The HTTP login worker, through a proxy on a free loopback port that answers for the
+        /// sign-in host and the wiki: the password arrives whole, and the sign-in answer's cookie
+        /// goes with the check and into the container the worker hands on.
+        /// </summary>
+        [Fact]
+        public void HttpLoginCarriesThePasswordAndTheSignInCookie()
+        {
+            TcpListener proxy = new TcpListener(IPAddress.Loopback, 0);
+            proxy.Start();
+            List<string> requests = new List<string>();
+            Thread answering = new Thread(delegate()
+            {
+                try
+                {
+                    foreach (string cookie in new[] { "CASTGC=ticket", "JSESSIONID=session" })
+                    {
+                        using (TcpClient client = proxy.AcceptTcpClient())
+                        {
+                            StreamReader reader = new StreamReader(client.GetStream());
+                            string request = "";
+                            for (string line = reader.ReadLine(); !string.IsNullOrEmpty(line); line = reader.ReadLine())
+                            {
+                                request += line + "\n";
+                            }
+                            requests.Add(request);
+                            byte[] answer = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nSet-Cookie: " + cookie + "; Path=/\r\nContent-Length: 0\r\nConnection: close\r\n\r\n");
+                            client.GetStream().Write(answer, 0, answer.Length);
+                        }
+                    }
+                }
+                catch (SocketException)
+                {
+                    // the proxy is stopped when the worker failed before its second request
+                }
+            });
+            answering.Start();
+            IWebProxy systemProxy = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + ((IPEndPoint)proxy.LocalEndpoint).Port);
+            WorkerManager manager = new WorkerManager();
+            manager.AddWorker(new HttpLoginWorker(m_server.Model.ResourceProvider,
+                new ConnectionInfo(new ServerInfo("wiki", "wiki", "http://www.draredor.example", "DrareDor"), new UserInfo("demo", false, "p&ss w+rd"))));
+            try
+            {
+                manager.Start();
+                answering.Join(TimeSpan.FromSeconds(30));
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = systemProxy;
+                proxy.Stop();
+            }
+
+            Assert.Null(manager.Error);
+            Assert.Contains("username=demo&password=" + Uri.EscapeDataString("p&ss w+rd") + "&warn=", requests[0]);
+            Assert.Contains("Cookie: CASTGC=ticket", requests[1]);
+            CookieContainer cookies = (CookieContainer)manager.WorkerParams.GetParam(ServerConstants.KeyCookieContainer);
+            Assert.Contains("CASTGC=ticket", cookies.GetCookieHeader(new Uri("http://www.draredor.example/pages/check.action")));
         }
     }
 }

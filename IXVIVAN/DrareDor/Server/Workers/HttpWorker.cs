@@ -50,8 +50,8 @@ namespace IXVIVAN.DrareDor.Server.Workers
 			m_casLoginUrl = string.Format(
                 @"{0}/cas/login?username={1}&password={2}&warn={3}&lt={4}"
 				, "http://www.draredor.example/"
-				, m_connection.User.Id
-				, m_connection.User.Password
+				, Uri.EscapeDataString(m_connection.User.Id)
+				, Uri.EscapeDataString(m_connection.User.Password)
 				, warn
 				, _lt);
 
@@ -64,20 +64,22 @@ namespace IXVIVAN.DrareDor.Server.Workers
 
 		public override void DoWork()
 		{
+			CookieContainer cc = new CookieContainer();
+
 			HttpWebRequest req1 = (HttpWebRequest)WebRequest.Create(m_casLoginUrl);
 			req1.UserAgent = ServerConstants.USER_AGENT;
 			req1.AllowAutoRedirect = false;
+			req1.CookieContainer = cc;
 			using (HttpWebResponse res1 = (HttpWebResponse)req1.GetResponse())
 			{
 
 	    	}
 
-			CookieContainer cc = new CookieContainer();
-
 
 			HttpWebRequest req = (HttpWebRequest)WebRequest.Create(m_loginUrl);
 			req.UserAgent = ServerConstants.USER_AGENT;
 			req.AllowAutoRedirect = false;
+			req.CookieContainer = cc;
 			using (HttpWebResponse response = (HttpWebResponse)req.GetResponse())
 			{
 				using (StreamReader sr = new StreamReader(response.GetResponseStream()))

@@ -167,7 +167,8 @@ namespace Tests
                     ClientAppFixture.Find<ComboBox>(form, "comboBoxDrareDorNeCategory").SelectedIndex = Math.Max(category, 0);
                     ClientAppFixture.Find<Button>(form, "buttonSelectWikiPage").PerformClick();
                 }
-                else if (form is ISaveDialog && step == 2)
+                // Save once the pick has reached FormSave: its location line shows the page
+                else if (form is ISaveDialog && step == 2 && ClientAppFixture.Find<TextBox>(form, "textBoxLocation").Text != "")
                 {
                     step = 3;
                     ClientAppFixture.Find<Button>(form, "buttonSave").PerformClick();

@@ -2013,13 +2013,13 @@ namespace IXVIVAN.MindMap
                 if (Model.Selection.Nodes.Count == 1)
                 {
                     MindMapNode child = AddChildNode(Clipboard.GetText());
-                    if (child != null && IsUrl(child.Text))
-                    {
-                        AttachUrl(child, child.Text);
-                    }
-
                     if (child != null)
                     {
+                        if (IsUrl(child.Text))
+                        {
+                            AttachUrl(child, child.Text);
+                        }
+
                         AdjustNodeBounds(child);
                     }
 

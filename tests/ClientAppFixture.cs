@@ -276,6 +276,16 @@ namespace Tests
             Application.DoEvents();
         }
 
+        /// <summary>
+        /// A left click on the map view at the given fraction across the item's bounds, halfway
+        /// down.
+        /// </summary>
+        public static MouseEventArgs Mouse(MindMapView view, System.Drawing.RectangleF docBounds, float xFraction)
+        {
+            System.Drawing.Rectangle r = view.DocToClient(docBounds);
+            return new MouseEventArgs(MouseButtons.Left, 1, r.X + (int)(r.Width * xFraction), r.Y + r.Height / 2, 0);
+        }
+
         public static T Find<T>(Control control) where T : class
         {
             if (control is T)

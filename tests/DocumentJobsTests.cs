@@ -234,8 +234,7 @@ namespace Tests
                 {
                     ClientAppFixture.GetHtmlControl(editor).SetHtml("<html><body><p>Unsaved</p></body></html>");
                     map = ClientAppFixture.Find<MindMapControl>((Control)ClientAppFixture.GetContentEditor(editor, ContentType.MindMap));
-                    Rectangle topic = map.View.DocToClient(map.Controller.Model.Nodes[0].Bounds);
-                    MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, topic.X + topic.Width / 2, topic.Y + topic.Height / 2, 0);
+                    MouseEventArgs click = ClientAppFixture.Mouse(map.View, map.Controller.Model.Nodes[0].Bounds, 0.5f);
                     ClientAppFixture.Raise(map.View, "OnMouseDown", click);
                     ClientAppFixture.Raise(map.View, "OnMouseUp", click);
                 });

@@ -45,8 +45,7 @@ namespace Tests
 
         private MouseEventArgs Mouse(RectangleF docBounds, float xFraction)
         {
-            Rectangle r = m_host.Control.View.DocToClient(docBounds);
-            return new MouseEventArgs(MouseButtons.Left, 1, r.X + (int)(r.Width * xFraction), r.Y + r.Height / 2, 0);
+            return ClientAppFixture.Mouse(m_host.Control.View, docBounds, xFraction);
         }
 
         [Theory]
